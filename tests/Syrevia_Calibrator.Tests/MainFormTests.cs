@@ -1,0 +1,132 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MeterProgram.Tests
+{
+    public class MainFormTests : FormTest
+    {
+        [Fact]
+        public void StartsOnMetersWithTabsMenusLoadCellsAndGrids()
+        {
+            var tabs = Get<TabControl>("tabControl");
+            Assert.Equal(new[] { "Meters", "Live Reading", "Report", "About" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+            Assert.Equal(0, tabs.SelectedIndex);
+            Assert.Equal(new[] { "&File", "&Help" }, Form.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text));
+            Assert.Equal(new object[] { "cellA" }, Get<ComboBox>("comboBox_loadCellSelect").Items.Cast<object>());
+            var live = Get<DataGridView>("dataGridView_liveReading");
+            Assert.Equal(4, live.ColumnCount);
+            Assert.Equal(10, live.RowCount);
+            Assert.Equal(7, Get<DataGridView>("dataGridView_CompressionReport").ColumnCount);
+        }
+
+        [Fact]
+        public void ChoosingLoadCellFillsCoefficientsAndNewEditDiscardSwitchEditing()
+        {
+            Get<ComboBox>("comboBox_loadCellSelect").SelectedItem = "cellA";
+            Assert.EndsWith("cellA.mhcoeff", Get<TextBox>("textBox_coeffFile").Text);
+            Assert.Equal("N", Get<ComboBox>("comboBox_coeffForceUnits").Text);
+            Assert.Equal("N", Get<ComboBox>("comboBox_forceUnits").Text);
+            var compression = Get<RichTextBox>("textBox_compressionCoeffs");
+            var tension = Get<RichTextBox>("textBox_tensionCoeffs");
+            Assert.Equal(new[] { "1", "0", "0", "0", "0", "0" }, compression.Lines.Take(6));
+            Assert.Equal(new[] { "0.5", "2", "0", "0", "0", "0" }, tension.Lines.Take(6));
+
+            Click("button_newLoadCell");
+            Assert.Equal("0\n0\n0\n0\n0\n0", compression.Text);
+            Assert.False(compression.ReadOnly);
+            Assert.True(Get<Button>("button_saveCoeffs").Enabled);
+            Assert.False(Get<ComboBox>("comboBox_loadCellSelect").Enabled);
+
+            Click("button_discardCoeffs");
+            Assert.Equal("1", compression.Lines[0]);
+            Assert.True(compression.ReadOnly);
+            Assert.False(Get<Button>("button_saveCoeffs").Enabled);
+
+            Click("button_coeffUpdate");
+            Assert.Equal("1", compression.Lines[0]);
+            Assert.False(tension.ReadOnly);
+            Assert.True(Get<ComboBox>("comboBox_coeffForceUnits").Enabled);
+        }
+
+        [Fact]
+        public void ForceUnitsConvertFromTheFileUnitsAndMvVSwitchesToTheMeterReading()
+        {
+            WriteCell("cellB", "kgf\n0,0\n1,1\n0,0\n0,0\n0,0\n0,0\n");
+            Form.GetType().GetMethod("Initialize_LoadCells", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Form, new object[] { "cellB" });
+            var units = Get<ComboBox>("comboBox_forceUnits");
+            Assert.Equal("kgf", units.Text);
+            units.SelectedItem = "N";
+            Assert.Equal(9.80665, Get<double>("conversion"));
+            Assert.False(Get<bool>("mvvOutput"));
+            units.SelectedItem = "mV/V";
+            Assert.True(Get<bool>("mvvOutput"));
+        }
+
+        [Fact]
+        public void RunsAndPointsResizeAllThreeGridsAndFontSizeChanges()
+        {
+            var live = Get<DataGridView>("dataGridView_liveReading");
+            var tension = Get<DataGridView>("dataGridView_TensionReport");
+            Scroll("trackBar_numberRuns", 5);
+            Scroll("trackBar_dataPoints", 4);
+            Assert.Equal(new[] { "Applied Load", "Run 1", "Run 2", "Run 3", "Run 4", "Run 5" }, live.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+            Assert.Equal("Error 5 (%)", tension.Columns[10].HeaderText);
+            Assert.Equal(4, tension.RowCount);
+            Scroll("trackBar_numberRuns", 2);
+            Assert.Equal(3, live.ColumnCount);
+            Assert.Equal(5, Get<DataGridView>("dataGridView_CompressionReport").ColumnCount);
+            Assert.Equal(new[] { "Applied Load", "Run 1", "Error 1 (%)", "Run 2", "Error 2 (%)" }, tension.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+
+            Scroll("trackBar_gridFontSize", 2);
+            Assert.Equal(16.25F, live.DefaultCellStyle.Font.Size);
+            Assert.Equal(DataGridViewAutoSizeColumnsMode.Fill, live.AutoSizeColumnsMode);
+        }
+
+        [Fact]
+        public void CaptureWritesTheReadingAndMovesDownThenToTheNextRun()
+        {
+            var live = Get<DataGridView>("dataGridView_liveReading");
+            Get<TextBox>("textBox_meterReadingEngingeeringUnits").Text = "12.5 N";
+            Get<TextBox>("textBox_direcMeterReading").Text = "0.25000";
+            live.CurrentCell = live[1, 8];
+            Click("button_captureData");
+            Assert.Equal("12.5 N ", live[1, 8].Value);
+            Assert.Same(live[1, 9], live.CurrentCell);
+
+            Get<ComboBox>("comboBox_captureUnits").SelectedIndex = 2;
+            Raise(Get<TabControl>("tabControl"), "OnKeyUp", new KeyEventArgs(Keys.Space));
+            Assert.Equal("12.5 N / 0.25000", live[1, 9].Value);
+            Assert.Same(live[2, 0], live.CurrentCell);
+
+            Get<ComboBox>("comboBox_captureUnits").SelectedIndex = 1;
+            Raise(Get<TabControl>("tabControl"), "OnKeyUp", new KeyEventArgs(Keys.PageDown));
+            Assert.Equal("0.25000 ", live[2, 0].Value);
+        }
+
+        [Fact]
+        public void SelectAllAndCopyPutEachGridOnTheClipboard()
+        {
+            foreach (var name in new[] { "dataGridView_liveReading", "dataGridView_CompressionReport", "dataGridView_TensionReport" })
+            {
+                var grid = Get<DataGridView>(name);
+                grid[0, 0].Value = name;
+                grid.ContextMenuStrip.Items[0].PerformClick();
+                Assert.Equal(grid.ColumnCount * grid.RowCount, grid.SelectedCells.Count);
+                grid.ContextMenuStrip.Items[1].PerformClick();
+                Assert.Contains(name, Clipboard.GetText());
+            }
+        }
+
+        [Fact]
+        public void AboutTabPutsTheBrowserIntoItsPanelOnce()
+        {
+            var tabs = Get<TabControl>("tabControl");
+            tabs.SelectedIndex = 3;
+            tabs.SelectedIndex = 0;
+            tabs.SelectedIndex = 3;
+            Assert.IsType<WebBrowser>(Assert.Single(Get<Panel>("panel1").Controls.Cast<Control>()));
+        }
+    }
+}
