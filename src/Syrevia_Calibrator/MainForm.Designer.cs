@@ -531,7 +531,7 @@ namespace MeterProgram
             // 
             // progressBar_comDetect
             // 
-            this.progressBar_comDetect.Location = new System.Drawing.Point(20, 550);
+            this.progressBar_comDetect.Location = new System.Drawing.Point(20, 580);
             this.progressBar_comDetect.Name = "progressBar_comDetect";
             this.progressBar_comDetect.Size = new System.Drawing.Size(970, 23);
             this.progressBar_comDetect.Visible = false;
@@ -546,7 +546,7 @@ namespace MeterProgram
             // label_detectingDevices
             // 
             this.label_detectingDevices.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
-            this.label_detectingDevices.Location = new System.Drawing.Point(20, 515);
+            this.label_detectingDevices.Location = new System.Drawing.Point(20, 500);
             this.label_detectingDevices.Name = "label_detectingDevices";
             this.label_detectingDevices.Size = new System.Drawing.Size(300, 25);
             this.label_detectingDevices.Text = "Detecting devices...";

@@ -32,6 +32,7 @@ namespace MeterProgram
 
         void trackBar2_Scroll(object sender, EventArgs e)
         {
+            int previousRunsValue = previousRuns;
             int runs = trackBar_numberRuns.Value;
             toolTips.SetToolTip(trackBar_numberRuns, runs.ToString());
             for (int i = runs + 1; i < dataGridView_liveReading.ColumnCount; i = i + 1)
@@ -43,7 +44,7 @@ namespace MeterProgram
                         DialogResult result = MessageBox.Show("Changing the number of runs will cause loss of data. Continue?", "Possible Data Loss", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                         if (result == DialogResult.Cancel)
                         {
-                            trackBar_numberRuns.Value = previousRuns;
+                            trackBar_numberRuns.Value = previousRunsValue;
                             return;
                         }
                         i = dataGridView_liveReading.ColumnCount;

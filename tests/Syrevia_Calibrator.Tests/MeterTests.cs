@@ -1,0 +1,132 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MeterProgram.Tests
+{
+    /// <summary>
+    /// Runs against the stand-in meters that tests/run.sh starts: one of each
+    /// kind, listed in $METER_DIR/meters as "KIND PORT SERIAL SIGNAL_FILE".
+    /// </summary>
+    public class MeterTests : FormTest
+    {
+        static readonly string[][] meters = File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("METER_DIR"), "meters"))
+            .Select(line => line.Split(' ')).ToArray();
+
+        public MeterTests()
+        {
+            WriteCell("cellM", "N\n1,0\n100,0\n4,0\n8,0\n16,0\n32,0\n");
+            Form.GetType().GetMethod("Initialize_LoadCells", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { "cellM" });
+            Get<TrackBar>("trackBar_decimalPrecision").Value = 4;
+        }
+
+        /// <summary>Chooses the meter, starts reading, tares it with no load and reads it (so that the meter has done the tare), then loads it.</summary>
+        string[] Start(string kind, string signal)
+        {
+            string[] meter = meters.Single(m => m[0] == kind);
+            File.WriteAllText(meter[3], "0");
+            Get<ComboBox>("comboBox_comPort").Items.Add(meter[1]);
+            Get<ComboBox>("comboBox_baudRate").Items.Add("9600");
+            Get<ComboBox>("comboBox_meterSerial").Items.Add("#" + meter[2]);
+            var meterSelect = Get<ComboBox>("comboBox_meterSelect");
+            meterSelect.Items.Add(kind);
+            meterSelect.SelectedIndex = 0;
+            Get<TabControl>("tabControl").SelectedIndex = 1;
+            Click("button_enableRead");
+            Click("button_tare");
+            Assert.Equal("1 N", Read());
+            File.WriteAllText(meter[3], signal);
+            return meter;
+        }
+
+        string Read()
+        {
+            typeof(Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Timer>("timer_readSerial"), new object[] { EventArgs.Empty });
+            return Get<TextBox>("textBox_meterReadingEngingeeringUnits").Text;
+        }
+
+        static double Number(string text)
+        {
+            return double.Parse(text.Trim(' ', '\r', '\0'), CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void DiscoverDevicesFindsEachMeterWithItsPortAndSerial()
+        {
+            var discover = typeof(MainForm).GetMethod("Discover_Devices", BindingFlags.Instance | BindingFlags.NonPublic);
+            var found = (string[])discover.Invoke(Form, new object[] { SerialPort.GetPortNames(), Get<BackgroundWorker>("backgroundWorker1"), new DoWorkEventArgs(null) });
+            Assert.Equal(meters.Select(m => m[1] + ",9600," + m[0] + "," + m[2]).OrderBy(d => d), found.OrderBy(d => d));
+            Assert.Equal(100, Get<ProgressBar>("progressBar_comDetect").Value);
+            Assert.Equal("Done Discovery.", Get<Label>("label_testString").Text);
+        }
+
+        [Theory]
+        [InlineData("DMP40")]
+        [InlineData("HADI")]
+        [InlineData("DSC")]
+        [InlineData("M4215")]
+        public void LiveReadingTurnsTheSignalIntoForceHoldsThePeakAndShowsMvV(string kind)
+        {
+            string[] meter = Start(kind, "0.5");
+            Assert.Equal("55 N", Read());
+            Assert.Equal(0.5, Number(Get<TextBox>("textBox_direcMeterReading").Text));
+            Assert.Contains("in COMPRESSION on LOAD CELL cellM read by " + kind, Get<RichTextBox>("textBox_settingStatus").Text);
+
+            File.WriteAllText(meter[3], "0");
+            Assert.Equal("1 N", Read());
+            Assert.Equal("55 N", Get<RichTextBox>("richTextBox1").Text);
+
+            File.WriteAllText(meter[3], "0.25");
+            Get<ComboBox>("comboBox_forceUnits").SelectedItem = "mV/V";
+            Assert.Equal(0.25, Number(Read()));
+
+            Click("button_disableRead");
+            Assert.False(Get<SerialPort>("serialPort").IsOpen);
+        }
+
+        [Theory]
+        [InlineData("DMP40")]
+        [InlineData("HADI")]
+        [InlineData("DSC")]
+        [InlineData("M4215")]
+        public void TareZeroesTheReadingAndResetsThePeak(string kind)
+        {
+            Start(kind, "0.5");
+            Assert.Equal("55 N", Read());
+            Click("button_tare");
+            Assert.Equal("1 N", Read());
+            Assert.Equal("1 N", Get<RichTextBox>("richTextBox1").Text);
+            Click("button_disableRead");
+        }
+
+        static string Query(string port, string command)
+        {
+            using (var serial = new SerialPort(port, 9600) { ReadTimeout = 2000 })
+            {
+                serial.Open();
+                serial.Write("!001:" + command + "\r");
+                return serial.ReadTo("\r");
+            }
+        }
+
+        [Fact]
+        public void DscResetSequenceLeavesTheMeterWithTheSettingsItWrote()
+        {
+            string port = meters.Single(m => m[0] == "DSC")[1];
+            Query(port, "SZ=0.40000");
+            Query(port, "DP=3");
+            var worker = new BackgroundWorker { WorkerReportsProgress = true };
+            worker.ProgressChanged += (sender, e) => typeof(MainForm).GetMethod("backgroundWorker_resetMeter_ProgressChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { sender, e });
+            var reset = typeof(MainForm).GetMethod("Reset_Sequence", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.Equal(1, reset.Invoke(Form, new object[] { new SerialPort(port, 9600), worker, null }));
+            Assert.Equal(100, Get<ProgressBar>("progressBar_resetMeter").Value);
+            Assert.Equal(new[] { "0.00000", "5", "1", "7" }, new[] { "SZ?", "DP?", "DPB?", "BAUD?" }.Select(c => Query(port, c)));
+        }
+    }
+}
