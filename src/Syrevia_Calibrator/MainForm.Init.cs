@@ -35,22 +35,18 @@ namespace MeterProgram
             int previousRunsValue = previousRuns;
             int runs = trackBar_numberRuns.Value;
             toolTips.SetToolTip(trackBar_numberRuns, runs.ToString());
+            bool dataLost = false;
             for (int i = runs + 1; i < dataGridView_liveReading.ColumnCount; i = i + 1)
             {
                 foreach (DataGridViewRow row in dataGridView_liveReading.Rows)
                 {
-                    if (row.Cells[i].Value != null)
-                    {
-                        DialogResult result = MessageBox.Show("Changing the number of runs will cause loss of data. Continue?", "Possible Data Loss", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
-                        if (result == DialogResult.Cancel)
-                        {
-                            trackBar_numberRuns.Value = previousRunsValue;
-                            return;
-                        }
-                        i = dataGridView_liveReading.ColumnCount;
-                        break;
-                    }
+                    dataLost = dataLost || row.Cells[i].Value != null;
                 }
+            }
+            if (dataLost && MessageBox.Show("Changing the number of runs will cause loss of data. Continue?", "Possible Data Loss", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
+            {
+                trackBar_numberRuns.Value = previousRunsValue;
+                return;
             }
             while (dataGridView_liveReading.ColumnCount > runs + 1)
             {
