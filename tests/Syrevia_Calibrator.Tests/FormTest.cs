@@ -38,9 +38,14 @@ namespace MeterProgram.Tests
             return (T)field.GetValue(Form);
         }
 
-        protected void Raise(Control control, string onEvent, EventArgs e)
+        protected void Raise(object component, string onEvent, EventArgs e)
         {
-            control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+            component.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(component, new object[] { e });
+        }
+
+        protected object Call(string method, params object[] args)
+        {
+            return typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, args);
         }
 
         protected void Click(string button)

@@ -54,7 +54,7 @@ namespace MeterProgram.Tests
         public void ForceUnitsConvertFromTheFileUnitsAndMvVSwitchesToTheMeterReading()
         {
             WriteCell("cellB", "kgf\n0,0\n1,1\n0,0\n0,0\n0,0\n0,0\n");
-            Form.GetType().GetMethod("Initialize_LoadCells", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Form, new object[] { "cellB" });
+            Call("Initialize_LoadCells", "cellB");
             var units = Get<ComboBox>("comboBox_forceUnits");
             Assert.Equal("kgf", units.Text);
             units.SelectedItem = "N";

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,7 +21,7 @@ namespace MeterProgram.Tests
         public MeterTests()
         {
             WriteCell("cellM", "N\n1,0\n100,0\n4,0\n8,0\n16,0\n32,0\n");
-            Form.GetType().GetMethod("Initialize_LoadCells", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { "cellM" });
+            Call("Initialize_LoadCells", "cellM");
             Get<TrackBar>("trackBar_decimalPrecision").Value = 4;
         }
 
@@ -47,7 +46,7 @@ namespace MeterProgram.Tests
 
         string Read()
         {
-            typeof(Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Timer>("timer_readSerial"), new object[] { EventArgs.Empty });
+            Raise(Get<Timer>("timer_readSerial"), "OnTick", EventArgs.Empty);
             return Get<TextBox>("textBox_meterReadingEngingeeringUnits").Text;
         }
 
@@ -59,8 +58,7 @@ namespace MeterProgram.Tests
         [Fact]
         public void DiscoverDevicesFindsEachMeterWithItsPortAndSerial()
         {
-            var discover = typeof(MainForm).GetMethod("Discover_Devices", BindingFlags.Instance | BindingFlags.NonPublic);
-            var found = (string[])discover.Invoke(Form, new object[] { SerialPort.GetPortNames(), Get<BackgroundWorker>("backgroundWorker1"), new DoWorkEventArgs(null) });
+            var found = (string[])Call("Discover_Devices", SerialPort.GetPortNames(), Get<BackgroundWorker>("backgroundWorker1"), new DoWorkEventArgs(null));
             Assert.Equal(meters.Select(m => m[1] + ",9600," + m[0] + "," + m[2]).OrderBy(d => d), found.OrderBy(d => d));
             Assert.Equal(100, Get<ProgressBar>("progressBar_comDetect").Value);
             Assert.Equal("Done Discovery.", Get<Label>("label_testString").Text);
@@ -122,9 +120,8 @@ namespace MeterProgram.Tests
             Query(port, "SZ=0.40000");
             Query(port, "DP=3");
             var worker = new BackgroundWorker { WorkerReportsProgress = true };
-            worker.ProgressChanged += (sender, e) => typeof(MainForm).GetMethod("backgroundWorker_resetMeter_ProgressChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { sender, e });
-            var reset = typeof(MainForm).GetMethod("Reset_Sequence", BindingFlags.Instance | BindingFlags.NonPublic);
-            Assert.Equal(1, reset.Invoke(Form, new object[] { new SerialPort(port, 9600), worker, null }));
+            worker.ProgressChanged += (sender, e) => Call("backgroundWorker_resetMeter_ProgressChanged", sender, e);
+            Assert.Equal(1, Call("Reset_Sequence", new SerialPort(port, 9600), worker, null));
             Assert.Equal(100, Get<ProgressBar>("progressBar_resetMeter").Value);
             Assert.Equal(new[] { "0.00000", "5", "1", "7" }, new[] { "SZ?", "DP?", "DPB?", "BAUD?" }.Select(c => Query(port, c)));
         }
