@@ -956,6 +956,7 @@ namespace MeterProgram
             this.dataGridView_liveReading.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView_liveReading.Location = new System.Drawing.Point(0, 0);
             this.dataGridView_liveReading.Name = "dataGridView_liveReading";
+            this.dataGridView_liveReading.RowTemplate.Height = 36;
             this.dataGridView_liveReading.Size = new System.Drawing.Size(1016, 290);
             // 
             // column_liveAppliedLoad
