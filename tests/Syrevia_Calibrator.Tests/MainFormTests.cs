@@ -82,7 +82,8 @@ namespace MeterProgram.Tests
             Scroll("trackBar_gridFontSize", 2);
             Assert.Equal(16.25F, live.DefaultCellStyle.Font.Size);
             // Mono draws no cell text taller than the row less 4 px
-            Assert.All(live.Rows.Cast<DataGridViewRow>(), r => Assert.True(r.Height >= TextRenderer.MeasureText("0", live.DefaultCellStyle.Font).Height + 4));
+            int rowHeightNeeded = TextRenderer.MeasureText("0", live.DefaultCellStyle.Font).Height + 4;
+            Assert.All(live.Rows.Cast<DataGridViewRow>(), r => Assert.True(r.Height >= rowHeightNeeded));
             Assert.Equal(DataGridViewAutoSizeColumnsMode.Fill, live.AutoSizeColumnsMode);
         }
 
