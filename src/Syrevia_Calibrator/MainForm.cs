@@ -340,8 +340,11 @@ namespace MeterProgram
             }
             catch (Exception)
             {
-                serialPort.DiscardInBuffer();
-                serialPort.DiscardOutBuffer();
+                if (serialPort.IsOpen)
+                {
+                    serialPort.DiscardInBuffer();
+                    serialPort.DiscardOutBuffer();
+                }
                 serialPort.Close();
                 return_string =null;
             }
@@ -367,12 +370,14 @@ namespace MeterProgram
                 System.Threading.Thread.Sleep(50);
                 data_received = serialPort.ReadTo("\r");
 
-                if (data_received != "4")
+                if (data_received == "ERR")
+                {
+                    throw new TimeoutException();
+                }
+                else if (data_received != "4")
                 {
                     serialPort.Write("++addr 4\r");
                     System.Threading.Thread.Sleep(50);
-                }else if(data_received == "ERR"){
-                    throw new TimeoutException();
                 }
 
                 serialPort.Write(serial);
@@ -386,8 +391,11 @@ namespace MeterProgram
             }
             catch (Exception)
             {
-                serialPort.DiscardInBuffer();
-                serialPort.DiscardOutBuffer();
+                if (serialPort.IsOpen)
+                {
+                    serialPort.DiscardInBuffer();
+                    serialPort.DiscardOutBuffer();
+                }
                 serialPort.Close();
                 return_string = null;
             }
@@ -441,7 +449,7 @@ namespace MeterProgram
                 MessageBox.Show("Cannot reset this meter type.", "No reset", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
-            if (e.KeyCode == Keys.Space && !dataGridView_liveReading.SelectedCells[0].IsInEditMode)
+            if (e.KeyCode == Keys.Space && !dataGridView_liveReading.IsCurrentCellInEditMode)
             {
                 splitContainer_liveReadings.Panel2.Focus();
                 this.button_captureData_Click(null, null);
@@ -622,8 +630,11 @@ namespace MeterProgram
                 }
                 catch (Exception ex)
                 {
-                    port.DiscardInBuffer();
-                    port.DiscardOutBuffer();
+                    if (port.IsOpen)
+                    {
+                        port.DiscardInBuffer();
+                        port.DiscardOutBuffer();
+                    }
                     
                     MessageBox.Show("Unable to resolve meter problem. Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.panel_resetMeter.Visible = false;
@@ -728,25 +739,31 @@ namespace MeterProgram
             int return_value;
 
             port.Open();
-            worker.ReportProgress(0);
-            port.Write("!001:DP=5\r");
-            System.Threading.Thread.Sleep(700);
-            port.Write("!001:DPB=1\r");
-            worker.ReportProgress(20);
-            worker.ReportProgress(40);
-            System.Threading.Thread.Sleep(40);
-            port.Write("!001:BAUD=7\r");           //Set Baud Rate
-            System.Threading.Thread.Sleep(500);
-            worker.ReportProgress(60);
-            System.Threading.Thread.Sleep(500);
-            port.Write("!001:SZ=0.00000\r");
-            System.Threading.Thread.Sleep(1000);
-            worker.ReportProgress(80);
-            System.Threading.Thread.Sleep(500);
-            port.Write("!001:RST\r");
-            System.Threading.Thread.Sleep(1500);
-            worker.ReportProgress(100);
-            port.Close();
+            try
+            {
+                worker.ReportProgress(0);
+                port.Write("!001:DP=5\r");
+                System.Threading.Thread.Sleep(700);
+                port.Write("!001:DPB=1\r");
+                worker.ReportProgress(20);
+                worker.ReportProgress(40);
+                System.Threading.Thread.Sleep(40);
+                port.Write("!001:BAUD=7\r");           //Set Baud Rate
+                System.Threading.Thread.Sleep(500);
+                worker.ReportProgress(60);
+                System.Threading.Thread.Sleep(500);
+                port.Write("!001:SZ=0.00000\r");
+                System.Threading.Thread.Sleep(1000);
+                worker.ReportProgress(80);
+                System.Threading.Thread.Sleep(500);
+                port.Write("!001:RST\r");
+                System.Threading.Thread.Sleep(1500);
+                worker.ReportProgress(100);
+            }
+            finally
+            {
+                port.Close();
+            }
             return_value = 1;
             return return_value;
         }
@@ -841,6 +858,10 @@ namespace MeterProgram
                     MessageBox.Show("Unable to resolve meter problem. Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.panel_resetMeter.Visible = false;
                     this.panel_resetMeter.Hide();
+                }
+                finally
+                {
+                    port.Close();
                 }
                
             }

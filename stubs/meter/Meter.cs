@@ -5,10 +5,11 @@
 // Usage: mono meter.exe KIND SERIAL SIGNAL_FILE
 // The load signal, in mV/V, is read from SIGNAL_FILE at every reading; a
 // reading is signal - zero, with five decimals.
-// The program reads a DSC's replies in blocks of 12 characters (9 for a
-// reading or a zero), and on Windows the part of the block that the reply
-// leaves holds NULs; Mono's SerialPort.Read(char[]) waits for every character
-// asked, so a DSC reply is padded with NULs to the block it is read in.
+// The program reads a DSC's reading and raw signal up to their \r, and its
+// other replies in blocks of 12 characters (9 for the reply to a setting); on
+// Windows the part of the block that the reply leaves holds NULs. Mono's
+// SerialPort.Read(char[]) waits for every character asked, so such a reply is
+// padded with NULs to the block it is read in.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -159,7 +160,7 @@ namespace MeterStandIn
         string Dsc(string command)
         {
             string reply = DscReply(command);
-            int block = command == "SYS?" || command == "SRAW?" || command.Contains("=") ? 9 : 12;
+            int block = command == "SYS?" || command == "SRAW?" ? 0 : command.Contains("=") ? 9 : 12;
             return reply == null ? null : reply.PadRight(block, '\0');
         }
 

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -58,6 +60,40 @@ namespace MeterProgram.Tests
             var bar = Get<TrackBar>(trackBar);
             bar.Value = value;
             Raise(bar, "OnScroll", EventArgs.Empty);
+        }
+
+        static object Field(object owner, Type type, string name)
+        {
+            return type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs the action while a timer answers each message box that it shows with the answer given,
+        /// and saves the file dialog given, once it shows, as the file given; returns the messages shown.
+        /// Reads the fields of Mono's own dialogs.
+        /// </summary>
+        protected List<string> Answering(DialogResult answer, Action action, FileDialog dialog = null, string file = null)
+        {
+            var shown = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToList())
+                    {
+                        shown.Add((string)Field(box, box.GetType(), "msgbox_text"));
+                        box.DialogResult = answer;
+                    }
+                    if (dialog != null && ((Form)Field(dialog, typeof(FileDialog), "form")).Visible)
+                    {
+                        ((ComboBox)Field(dialog, typeof(FileDialog), "fileNameComboBox")).Text = file;
+                        ((Button)Field(dialog, typeof(FileDialog), "openSaveButton")).PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
         }
 
         public void Dispose()

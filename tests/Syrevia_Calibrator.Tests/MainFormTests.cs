@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -106,6 +107,38 @@ namespace MeterProgram.Tests
             Get<ComboBox>("comboBox_captureUnits").SelectedIndex = 1;
             Raise(Get<TabControl>("tabControl"), "OnKeyUp", new KeyEventArgs(Keys.PageDown));
             Assert.Equal("0.25000 ", live[2, 0].Value);
+
+            live.ClearSelection();
+            Assert.Equal(new[] { "No more points to be captured." }, Answering(DialogResult.OK, () => Raise(Get<TabControl>("tabControl"), "OnKeyUp", new KeyEventArgs(Keys.Space))));
+        }
+
+        [Fact]
+        public void ForceTakesBlankCoefficientsAsZeroAndKeepsUpdatingWhileAveraging()
+        {
+            Get<RichTextBox>("textBox_compressionCoeffs").Text = "1\n\n0\n0\n0\n0";
+            Get<CheckBox>("checkBox1").Checked = true;
+            try
+            {
+                Get<TabControl>("tabControl").SelectedIndex = 1;
+                Raise(Get<Timer>("timer_readSerial"), "OnTick", EventArgs.Empty);
+                Assert.Equal("1 lbf", Get<TextBox>("textBox_meterReadingEngingeeringUnits").Text);
+            }
+            finally
+            {
+                Get<CheckBox>("checkBox1").Checked = false;
+            }
+        }
+
+        [Fact]
+        public void SaveWritesTheCoefficientPairsAndListsTheNewCell()
+        {
+            Click("button_newLoadCell");
+            Get<RichTextBox>("textBox_tensionCoeffs").Text = "3\n0\n0\n0\n0";
+            Get<ComboBox>("comboBox_coeffForceUnits").SelectedItem = "kN";
+            string file = Path.Combine(Directory.GetCurrentDirectory(), "Load Cells", "Coefficient Files", "cellS.mhcoeff");
+            Answering(DialogResult.OK, () => Click("button_saveCoeffs"), Get<SaveFileDialog>("saveFileDialog_coeffs"), file);
+            Assert.Equal(new[] { "kN", "0,3", "0,0", "0,0", "0,0", "0,0", "0," }, File.ReadAllLines(file));
+            Assert.Equal("cellS", Get<ComboBox>("comboBox_loadCellSelect").Text);
         }
 
         [Fact]

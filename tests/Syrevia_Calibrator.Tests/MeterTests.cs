@@ -4,6 +4,8 @@ using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,18 +32,26 @@ namespace MeterProgram.Tests
         {
             string[] meter = meters.Single(m => m[0] == kind);
             File.WriteAllText(meter[3], "0");
-            Get<ComboBox>("comboBox_comPort").Items.Add(meter[1]);
-            Get<ComboBox>("comboBox_baudRate").Items.Add("9600");
-            Get<ComboBox>("comboBox_meterSerial").Items.Add("#" + meter[2]);
-            var meterSelect = Get<ComboBox>("comboBox_meterSelect");
-            meterSelect.Items.Add(kind);
-            meterSelect.SelectedIndex = 0;
+            Choose(kind, meter[1], meter[2]);
             Get<TabControl>("tabControl").SelectedIndex = 1;
             Click("button_enableRead");
             Click("button_tare");
             Assert.Equal("1 N", Read());
             File.WriteAllText(meter[3], signal);
             return meter;
+        }
+
+        /// <summary>Lists one meter on the Meters tab, as discovery does, and chooses it.</summary>
+        void Choose(string kind, string port, string serial)
+        {
+            string[] combos = { "comboBox_comPort", "comboBox_baudRate", "comboBox_meterSerial", "comboBox_meterSelect" };
+            string[] items = { port, "9600", "#" + serial, kind };
+            for (int i = 0; i < combos.Length; i++)
+            {
+                Get<ComboBox>(combos[i]).Items.Clear();
+                Get<ComboBox>(combos[i]).Items.Add(items[i]);
+            }
+            Get<ComboBox>("comboBox_meterSelect").SelectedIndex = 0;
         }
 
         string Read()
@@ -58,7 +68,7 @@ namespace MeterProgram.Tests
         [Fact]
         public void DiscoverDevicesFindsEachMeterWithItsPortAndSerial()
         {
-            var found = (string[])Call("Discover_Devices", SerialPort.GetPortNames(), Get<BackgroundWorker>("backgroundWorker1"), new DoWorkEventArgs(null));
+            var found = (string[])Call("Discover_Devices", new[] { "/dev/ttyUSB_gone" }.Concat(SerialPort.GetPortNames()).ToArray(), Get<BackgroundWorker>("backgroundWorker1"), new DoWorkEventArgs(null));
             Assert.Equal(meters.Select(m => m[1] + ",9600," + m[0] + "," + m[2]).OrderBy(d => d), found.OrderBy(d => d));
             Assert.Equal(100, Get<ProgressBar>("progressBar_comDetect").Value);
             Assert.Equal("Done Discovery.", Get<Label>("label_testString").Text);
@@ -101,6 +111,66 @@ namespace MeterProgram.Tests
             Assert.Equal("1 N", Read());
             Assert.Equal("1 N", Get<RichTextBox>("richTextBox1").Text);
             Click("button_disableRead");
+        }
+
+        [Fact]
+        public void CheckPortTellsWhetherThePortOpens()
+        {
+            string port = meters[0][1];
+            Choose(meters[0][0], port, meters[0][2]);
+            Assert.Equal(new[] { "Port " + port + " is available for communication." }, Answering(DialogResult.OK, () => Click("button4")));
+            Choose(meters[0][0], "/dev/ttyUSB_gone", meters[0][2]);
+            Assert.Equal(new[] { "Port /dev/ttyUSB_gone is already open or unavailable." }, Answering(DialogResult.OK, () => Click("button4")));
+        }
+
+        [Fact]
+        public void AMeterThatDoesNotAnswerStopsTheReadingAndFailsTheTareWithAnError()
+        {
+            // the HADI leaves an M4215's commands unanswered
+            Choose("M4215", meters.Single(m => m[0] == "HADI")[1], "0");
+            Get<TabControl>("tabControl").SelectedIndex = 1;
+            Click("button_enableRead");
+            Assert.Single(Answering(DialogResult.OK, () => Read()));
+            Assert.False(Get<Timer>("timer_readSerial").Enabled);
+            Assert.False(Get<SerialPort>("serialPort").IsOpen);
+            Assert.Single(Answering(DialogResult.OK, () => Click("button_tare")));
+        }
+
+        [Fact]
+        public void ResettingAMeterWhosePortWillNotOpenShowsTheErrorAndHidesThePanel()
+        {
+            Choose("HADI", "/dev/ttyUSB_gone", "0");
+            var shown = Answering(DialogResult.OK, () => Raise(Get<TabControl>("tabControl"), "OnKeyUp", new KeyEventArgs(Keys.T | Keys.Shift | Keys.Control)));
+            Assert.StartsWith("Unable to resolve meter problem.", Assert.Single(shown));
+            Assert.False(Get<Panel>("panel_resetMeter").Visible);
+        }
+
+        [DllImport("libc")]
+        static extern int readlink(string path, byte[] buffer, int size);
+
+        static string LinkTarget(string path)
+        {
+            var buffer = new byte[256];
+            int length = readlink(path, buffer, buffer.Length);
+            return length < 0 ? null : Encoding.ASCII.GetString(buffer, 0, length);
+        }
+
+        static int OpenedBy(string port)
+        {
+            string device = LinkTarget(port);
+            return Directory.GetFiles("/proc/self/fd").Count(fd => LinkTarget(fd) == device);
+        }
+
+        [Fact]
+        public void ReadingBackAfterTheResetClosesThePortWhenTheMeterDoesNotAnswer()
+        {
+            // the HADI leaves a DSC's commands unanswered
+            string port = meters.Single(m => m[0] == "HADI")[1];
+            Choose("DSC", port, "0");
+            int opened = OpenedBy(port);
+            var shown = Answering(DialogResult.OK, () => Call("backgroundWorker_resetMeter_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(1, null, false)));
+            Assert.StartsWith("Unable to resolve meter problem.", Assert.Single(shown));
+            Assert.Equal(opened, OpenedBy(port));
         }
 
         static string Query(string port, string command)

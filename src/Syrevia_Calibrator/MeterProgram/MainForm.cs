@@ -29,18 +29,23 @@ namespace MeterProgram
                 temp = Directory.GetCurrentDirectory()+"\\Load Cells\\Coefficient Files\\" + comboBox_loadCellSelect.Text + ".mhcoeff";
             textBox_coeffFile.Text = temp;
             sr = new StreamReader(temp);
-
-            textBox_compressionCoeffs.Clear();
-            textBox_tensionCoeffs.Clear();
-
-            comboBox_coeffForceUnits.SelectedItem = sr.ReadLine();
-            while ((tempLine = sr.ReadLine()) != null)
+            try
             {
-                arryCoeffs = tempLine.Split(new Char[] { ',' });
-                textBox_compressionCoeffs.Text += arryCoeffs[0] + "\n";
-                textBox_tensionCoeffs.Text += arryCoeffs[1] + "\n";
+                textBox_compressionCoeffs.Clear();
+                textBox_tensionCoeffs.Clear();
+
+                comboBox_coeffForceUnits.SelectedItem = sr.ReadLine();
+                while ((tempLine = sr.ReadLine()) != null)
+                {
+                    arryCoeffs = tempLine.Split(new Char[] { ',' });
+                    textBox_compressionCoeffs.Text += arryCoeffs[0] + "\n";
+                    textBox_tensionCoeffs.Text += (arryCoeffs.Length > 1 ? arryCoeffs[1] : "") + "\n";
+                }
             }
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
             baseUnit = comboBox_coeffForceUnits.SelectedIndex;
             comboBox_forceUnits.SelectedIndex = comboBox_coeffForceUnits.SelectedIndex;
             
@@ -342,11 +347,19 @@ namespace MeterProgram
 
             if (e.Error != null)
             {
+                label_detectingDevices.Visible = false;
+                timer_flashDetectDevice.Enabled = false;
+                label_testString.Visible = false;
+                progressBar_comDetect.Visible = false;
                 MessageBox.Show(e.Error.Message);
                 return;
             }
             if (e.Cancelled)
             {
+                label_detectingDevices.Visible = false;
+                timer_flashDetectDevice.Enabled = false;
+                label_testString.Visible = false;
+                progressBar_comDetect.Visible = false;
                 return;
             }
 
@@ -412,6 +425,7 @@ namespace MeterProgram
                     comboBox_baudRate.Items.Clear();
                     comboBox_comPort.Items.Clear();
                     comboBox_meterSelect.Items.Clear();
+                    comboBox_meterSerial.Items.Clear();
                     progressBar_comDetect.Value = 0;
                     label_testString.Text = null;
                     Get_COM_Ports();

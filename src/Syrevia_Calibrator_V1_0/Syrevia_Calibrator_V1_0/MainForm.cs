@@ -74,11 +74,9 @@ namespace MeterProgram
             string decimals = null;
             string raw = null;
             string buf1 = null;
-            char[] charbuf1 = null;
             decimal current_reading = 0;
             decimal previous_reading = 0;
             string read_M4215 = null;
-            charbuf1 = null;
             buf1 = null;
             serialRead = 0;
             if (label_disableMeters.Visible == true)
@@ -156,152 +154,165 @@ namespace MeterProgram
                         break;
                     }
             }
-            if (comboBox_meterSelect.Text == "DMP40" && serialPort.IsOpen == flip)
+            try
             {
-                serialPort.DiscardInBuffer();
-                serialPort.DiscardOutBuffer();
-                serialPort.Write("MSV? 2\r");
-                raw = serialPort.ReadTo(",");
-                textBox_rawInput.Text = "MSV? 2\r";
-                textbox_rawOutput.Text = raw;
-                textBox_direcMeterReading.Text = raw;
-                if (mvvOutput == flip)
+                if (comboBox_meterSelect.Text == "DMP40" && serialPort.IsOpen == flip)
                 {
-                    textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
-                    return;
-                }
-                else
-                {
-                    try
-                    {
-                        serialRead =Convert.ToDouble(convert_culture_string(textBox_direcMeterReading.Text));
-                    }
-                    catch (Exception)
-                    {
-                        serialRead = 0;
-                    }
-                }
-            }
-            if (comboBox_meterSelect.Text == "HADI" && serialPort.IsOpen == flip)
-            {
-                serialPort.Write("GN\r");
-                raw = serialPort.ReadTo("\r");
-                textBox_rawInput.Text = "GN\r";
-                textbox_rawOutput.Text = raw;
-                if(averageReadings == false){
-                    textBox_direcMeterReading.Text = raw.Substring(1, raw.Length - 1);
-                }else {
-                    double mavg = average_reading(average_list);
-                    textBox_direcMeterReading.Text = mavg.ToString("0.00000");
-                }
-                try
-                {
-                    serialRead = Convert.ToDouble(convert_culture_string(raw.Substring(1, raw.Length - 1)));
-                }
-                catch (Exception)
-                {
-                    serialRead = 0;
-                }
-                if (Convert.ToInt32(1000 / trackBar_refreshSpeed.Value) > average_list.Count)
-                {
-                    average_list.Enqueue(serialRead);
-                }
-                else if (Convert.ToInt32(1000 / trackBar_refreshSpeed.Value) < average_list.Count)
-                {
-                    average_list.Dequeue();
-                }
-                else {
-                    average_list.Dequeue();
-                    average_list.Enqueue(serialRead);
-                }
-                if (mvvOutput == flip)
-                {
-                    if (averageReadings == false)
+                    serialPort.DiscardInBuffer();
+                    serialPort.DiscardOutBuffer();
+                    serialPort.Write("MSV? 2\r");
+                    raw = serialPort.ReadTo(",");
+                    textBox_rawInput.Text = "MSV? 2\r";
+                    textbox_rawOutput.Text = raw;
+                    textBox_direcMeterReading.Text = raw;
+                    if (mvvOutput == flip)
                     {
                         textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
+                        return;
                     }
                     else
                     {
-                        double avgavg = average_reading(average_list);
-                        textBox_meterReadingEngingeeringUnits.Text = avgavg.ToString("0.00000");
+                        try
+                        {
+                            serialRead =Convert.ToDouble(convert_culture_string(textBox_direcMeterReading.Text));
+                        }
+                        catch (Exception)
+                        {
+                            serialRead = 0;
+                            textBox_meterReadingEngingeeringUnits.Text = textbox_rawOutput.Text;
+                            return;
+                        }
                     }
-                    return;
                 }
-            }
-            if (comboBox_meterSelect.Text == "M4215" && serialPort.IsOpen == flip)
-            {
-                serialPort.Write("@001V00081\r");
-                read_M4215 = serialPort.ReadLine();
-                textBox_rawInput.Text = "@001V00081\\r";
-                textbox_rawOutput.Text = read_M4215;
-                raw = read_M4215.Substring(read_M4215.Length - 13);
-                textBox_direcMeterReading.Text = read_M4215.Substring(read_M4215.Length - 13, 8);
-                if (mvvOutput == flip)
+                if (comboBox_meterSelect.Text == "HADI" && serialPort.IsOpen == flip)
                 {
-                    textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
-                    return;
-                }
-                else
-                {
+                    serialPort.Write("GN\r");
+                    raw = serialPort.ReadTo("\r");
+                    textBox_rawInput.Text = "GN\r";
+                    textbox_rawOutput.Text = raw;
+                    if(averageReadings == false){
+                        textBox_direcMeterReading.Text = raw.Substring(1, raw.Length - 1);
+                    }else {
+                        double mavg = average_reading(average_list);
+                        textBox_direcMeterReading.Text = mavg.ToString("0.00000");
+                    }
                     try
                     {
-                        serialRead = Convert.ToDouble(convert_culture_string(textBox_direcMeterReading.Text));
+                        serialRead = Convert.ToDouble(convert_culture_string(raw.Substring(1, raw.Length - 1)));
                     }
                     catch (Exception)
                     {
                         serialRead = 0;
+                        textBox_meterReadingEngingeeringUnits.Text = textbox_rawOutput.Text;
+                        return;
+                    }
+                    if (Convert.ToInt32(1000 / trackBar_refreshSpeed.Value) > average_list.Count)
+                    {
+                        average_list.Enqueue(serialRead);
+                    }
+                    else if (Convert.ToInt32(1000 / trackBar_refreshSpeed.Value) < average_list.Count)
+                    {
+                        average_list.Dequeue();
+                    }
+                    else {
+                        average_list.Dequeue();
+                        average_list.Enqueue(serialRead);
+                    }
+                    if (mvvOutput == flip)
+                    {
+                        if (averageReadings == false)
+                        {
+                            textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
+                        }
+                        else
+                        {
+                            double avgavg = average_reading(average_list);
+                            textBox_meterReadingEngingeeringUnits.Text = avgavg.ToString("0.00000");
+                        }
+                        return;
+                    }
+                }
+                if (comboBox_meterSelect.Text == "M4215" && serialPort.IsOpen == flip)
+                {
+                    serialPort.Write("@001V00081\r");
+                    read_M4215 = serialPort.ReadLine();
+                    textBox_rawInput.Text = "@001V00081\\r";
+                    textbox_rawOutput.Text = read_M4215;
+                    raw = read_M4215.Substring(read_M4215.Length - 13);
+                    textBox_direcMeterReading.Text = read_M4215.Substring(read_M4215.Length - 13, 8);
+                    if (mvvOutput == flip)
+                    {
+                        textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
+                        return;
+                    }
+                    else
+                    {
+                        try
+                        {
+                            serialRead = Convert.ToDouble(convert_culture_string(textBox_direcMeterReading.Text));
+                        }
+                        catch (Exception)
+                        {
+                            serialRead = 0;
+                            textBox_meterReadingEngingeeringUnits.Text = textbox_rawOutput.Text;
+                            return;
+                        }
+                    }
+                }
+                if (comboBox_meterSelect.Text == "DSC" && serialPort.IsOpen == flip)
+                {
+                    serialPort.Write("!001:SYS?\r");
+                    buf1 = serialPort.ReadTo("\r");
+                    textBox_rawInput.Text = "!001:SYS?\\r";
+                    textbox_rawOutput.Text = buf1;
+                    textBox_direcMeterReading.Text = buf1;
+                    if (mvvOutput == flip)
+                    {
+                        textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
+                        return;
+                    }
+                    else
+                    {
+                        try
+                        {
+                            serialRead = Convert.ToDouble(convert_culture_string(buf1));
+                        }
+                        catch (Exception)
+                        {
+                            serialRead = 0;
+                            textBox_meterReadingEngingeeringUnits.Text = textbox_rawOutput.Text;
+                            return;
+                        }
                     }
                 }
             }
-            if (comboBox_meterSelect.Text == "DSC" && serialPort.IsOpen == flip)
+            catch (Exception caught)
             {
-                Array.Resize(ref charbuf1, 12);
-                serialPort.Write("!001:SYS?\r");
-                serialPort.Read(charbuf1, 0, 9);
-                buf1 = new string(charbuf1);
-                textBox_rawInput.Text = "!001:SYS?\\r";
-                textbox_rawOutput.Text = buf1;
-                textBox_direcMeterReading.Text = buf1;
-                if (mvvOutput == flip)
-                {
-                    textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
-                    return;
-                }
-                else
-                {
-                    try
-                    {
-                        serialRead = Convert.ToDouble(convert_culture_string(buf1));
-                    }
-                    catch (Exception)
-                    {
-                        serialRead = 0;
-                    }
-                }
+                serialPort.Close();
+                disable_read_Click(null, null);
+                MessageBox.Show(caught.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
             }
             if (comboBox_forceMode.SelectedIndex == 0)
             {
-                if (averageReadings == false)
-                {
-                    textBox_meterReadingEngingeeringUnits.Text = Convert.ToString(System.Convert.ToDouble(convert_culture_string(decimals)) * (long)(Math.Round(conversion * (System.Convert.ToDouble(convert_culture_string(compression_Coeffs[0])) + (Convert.ToDouble(convert_culture_string(compression_Coeffs[1])) * serialRead) + (Convert.ToDouble(convert_culture_string(compression_Coeffs[2])) * Math.Pow(serialRead, 2)) + (Convert.ToDouble(convert_culture_string(compression_Coeffs[3])) * Math.Pow(serialRead, 3)) + (Convert.ToDouble(convert_culture_string(compression_Coeffs[4])) * Math.Pow(serialRead, 4)) + (Convert.ToDouble(convert_culture_string(compression_Coeffs[5])) * Math.Pow(serialRead, 5))) / Convert.ToDouble(convert_culture_string(decimals)), MidpointRounding.AwayFromZero))) + " " + comboBox_forceUnits.Text;
-                    textBox_settingStatus.Text = 
-                        "Using equation" +
-                        "\n\nForce = B0 + B1*response + B2*response² + B3*response³ + B4*response" + '⁴' +
-                        " + B5*response" + '⁵' +
-                        "\n\nin COMPRESSION on LOAD CELL " + comboBox_loadCellSelect.Text +
-                        " read by " + comboBox_meterSelect.Text + " where:\n" +
-                        "\nB0=" + compression_Coeffs[0] +
-                        "\nB1=" + compression_Coeffs[1] +
-                        "\nB2=" + compression_Coeffs[2] +
-                        "\nB3=" + compression_Coeffs[3] +
-                        "\nB4=" + compression_Coeffs[4] +
-                        "\nB5=" + compression_Coeffs[5] +
-                        "\n\nLOAD = " + compression_Coeffs[0] + " + (" + compression_Coeffs[1] + " * " + Math.Round(serialRead, 8) + ") + (" +
-                        compression_Coeffs[2] + " * " + Math.Round(Math.Pow(serialRead, 2), 8) + ") + (" +
-                        compression_Coeffs[3] + " * " + Math.Round(Math.Pow(serialRead, 3), 8) + ") + (" +
-                        compression_Coeffs[4] + " * " + Math.Round(Math.Pow(serialRead, 4), 8) + ") + (" +
-                        compression_Coeffs[5] + " * " + Math.Round(Math.Pow(serialRead, 5), 8) + ")";
-                }
+                textBox_meterReadingEngingeeringUnits.Text = Convert.ToString(System.Convert.ToDouble(convert_culture_string(decimals)) * (long)(Math.Round(conversion * (System.Convert.ToDouble(convert_culture_string(compression_Coeffs[0])) + (Convert.ToDouble(convert_culture_string(compression_Coeffs[1])) * serialRead) + (Convert.ToDouble(convert_culture_string(compression_Coeffs[2])) * Math.Pow(serialRead, 2)) + (Convert.ToDouble(convert_culture_string(compression_Coeffs[3])) * Math.Pow(serialRead, 3)) + (Convert.ToDouble(convert_culture_string(compression_Coeffs[4])) * Math.Pow(serialRead, 4)) + (Convert.ToDouble(convert_culture_string(compression_Coeffs[5])) * Math.Pow(serialRead, 5))) / Convert.ToDouble(convert_culture_string(decimals)), MidpointRounding.AwayFromZero))) + " " + comboBox_forceUnits.Text;
+                textBox_settingStatus.Text = 
+                    "Using equation" +
+                    "\n\nForce = B0 + B1*response + B2*response² + B3*response³ + B4*response" + '⁴' +
+                    " + B5*response" + '⁵' +
+                    "\n\nin COMPRESSION on LOAD CELL " + comboBox_loadCellSelect.Text +
+                    " read by " + comboBox_meterSelect.Text + " where:\n" +
+                    "\nB0=" + compression_Coeffs[0] +
+                    "\nB1=" + compression_Coeffs[1] +
+                    "\nB2=" + compression_Coeffs[2] +
+                    "\nB3=" + compression_Coeffs[3] +
+                    "\nB4=" + compression_Coeffs[4] +
+                    "\nB5=" + compression_Coeffs[5] +
+                    "\n\nLOAD = " + compression_Coeffs[0] + " + (" + compression_Coeffs[1] + " * " + Math.Round(serialRead, 8) + ") + (" +
+                    compression_Coeffs[2] + " * " + Math.Round(Math.Pow(serialRead, 2), 8) + ") + (" +
+                    compression_Coeffs[3] + " * " + Math.Round(Math.Pow(serialRead, 3), 8) + ") + (" +
+                    compression_Coeffs[4] + " * " + Math.Round(Math.Pow(serialRead, 4), 8) + ") + (" +
+                    compression_Coeffs[5] + " * " + Math.Round(Math.Pow(serialRead, 5), 8) + ")";
             } else
             {
                 textBox_meterReadingEngingeeringUnits.Text = Convert.ToString(System.Convert.ToDouble(convert_culture_string(decimals)) * (long)(Math.Round(conversion * (System.Convert.ToDouble(convert_culture_string(tension_Coeffs[0])) + (Convert.ToDouble(convert_culture_string(tension_Coeffs[1])) * serialRead) + (Convert.ToDouble(convert_culture_string(tension_Coeffs[2])) * Math.Pow(serialRead, 2)) + (Convert.ToDouble(convert_culture_string(tension_Coeffs[3])) * Math.Pow(serialRead, 3)) + (Convert.ToDouble(convert_culture_string(tension_Coeffs[4])) * Math.Pow(serialRead, 4)) + (Convert.ToDouble(convert_culture_string(tension_Coeffs[5])) * Math.Pow(serialRead, 5))) / Convert.ToDouble(convert_culture_string(decimals)), MidpointRounding.AwayFromZero))) + " " + comboBox_forceUnits.Text;
@@ -357,48 +368,56 @@ namespace MeterProgram
             buf = null;
             dummy = null;
             comm = null;
-            if (!serialPort.IsOpen)
+            try
             {
-                serialPort.Open();
-            }
-            if (comboBox_meterSelect.Text == "DMP40")
-            {
-                serialPort.Write("TAR\r");
-                serialPort.Write("DCL\r");
-            }
-            if (comboBox_meterSelect.Text == "HADI")
-            {
-                serialPort.Write("SZ\r");
-                System.Threading.Thread.Sleep(50);
-                serialPort.DiscardInBuffer();
-                serialPort.DiscardOutBuffer();
-            }
-            if (comboBox_meterSelect.Text == "M4215")
-            {
-                serialPort.Write("@001R1000000\r");
-                temp_m4215 = serialPort.ReadLine();
-                textBox_rawInput.Text = "@001R1000000\\r";
-                textbox_rawOutput.Text = temp_m4215;
-            }
-            if (comboBox_meterSelect.Text == "DSC")
-            {
-                serialPort.DiscardOutBuffer();
-                serialPort.DiscardInBuffer();
-                Array.Resize(ref buf, 12);
-                serialPort.Write("!001:SRAW?\r");
-                System.Threading.Thread.Sleep(40);
-                serialPort.Read(buf, 0, 9);
-                dummy = new string(buf);
-                comm = "!001:SZ=" + dummy + "\r";
-                serialPort.Write(comm);
-                System.Threading.Thread.Sleep(40);
-                serialPort.Read(buf, 0, 9);
-                dummy = new string(buf);
-                textBox_rawInput.Text = comm;
-                textbox_rawOutput.Text =dummy;
+                if (!serialPort.IsOpen)
+                {
+                    serialPort.PortName = comboBox_comPort.Text;
+                    serialPort.BaudRate = Convert.ToInt32(comboBox_baudRate.Text);
+                    serialPort.Open();
+                }
+                if (comboBox_meterSelect.Text == "DMP40")
+                {
+                    serialPort.Write("TAR\r");
+                    serialPort.Write("DCL\r");
+                }
+                if (comboBox_meterSelect.Text == "HADI")
+                {
+                    serialPort.Write("SZ\r");
+                    System.Threading.Thread.Sleep(50);
+                    serialPort.DiscardInBuffer();
+                    serialPort.DiscardOutBuffer();
+                }
+                if (comboBox_meterSelect.Text == "M4215")
+                {
+                    serialPort.Write("@001R1000000\r");
+                    temp_m4215 = serialPort.ReadLine();
+                    textBox_rawInput.Text = "@001R1000000\\r";
+                    textbox_rawOutput.Text = temp_m4215;
+                }
+                if (comboBox_meterSelect.Text == "DSC")
+                {
+                    serialPort.DiscardOutBuffer();
+                    serialPort.DiscardInBuffer();
+                    Array.Resize(ref buf, 12);
+                    serialPort.Write("!001:SRAW?\r");
+                    System.Threading.Thread.Sleep(40);
+                    dummy = serialPort.ReadTo("\r");
+                    comm = "!001:SZ=" + dummy + "\r";
+                    serialPort.Write(comm);
+                    System.Threading.Thread.Sleep(40);
+                    serialPort.Read(buf, 0, 9);
+                    dummy = new string(buf);
+                    textBox_rawInput.Text = comm;
+                    textbox_rawOutput.Text =dummy;
 
+                }
+                richTextBox1.Text = "0.0 ";
             }
-            richTextBox1.Text = "0.0 ";
+            catch (Exception caught)
+            {
+                MessageBox.Show(caught.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
         }
 
         void enable_read_Click(object sender, EventArgs e)
@@ -408,6 +427,7 @@ namespace MeterProgram
             {
                 stopWatch = new Stopwatch();
                 stopWatch.Start();
+                serialPort.Close();
                 serialPort.PortName = comboBox_comPort.Text;
                 serialPort.BaudRate = Convert.ToInt32(comboBox_baudRate.Text);
                 serialPort.ReadTimeout = 3000;
@@ -538,8 +558,17 @@ namespace MeterProgram
             try
             {
                 check_port = new SerialPort(comboBox_comPort.Text, Convert.ToInt32(comboBox_baudRate.Text));
-                if (!check_port.IsOpen)
+                try
                 {
+                    check_port.Open();
+                }
+                catch (Exception)
+                {
+                    // busy or missing: it stays closed
+                }
+                if (check_port.IsOpen)
+                {
+                    check_port.Close();
                     MessageBox.Show("Port " + comboBox_comPort.Text + " is available for communication.", "Serial", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
@@ -676,7 +705,7 @@ namespace MeterProgram
                         {
                             compression_Coeffs = textBox_compressionCoeffs.Lines;
                             tension_Coeffs = textBox_tensionCoeffs.Lines;
-                            if (compression_Coeffs.Length != 6)
+                            if (compression_Coeffs.Length != 6 || Array.Exists(compression_Coeffs, String.IsNullOrEmpty))
                             {
                                 Array.Resize(ref compression_Coeffs, 6);
                                 for (j = 0; j < compression_Coeffs.Length; j = j + 1)
@@ -687,7 +716,7 @@ namespace MeterProgram
                                     }
                                 }
                             }
-                            if (tension_Coeffs.Length != 6)
+                            if (tension_Coeffs.Length != 6 || Array.Exists(tension_Coeffs, String.IsNullOrEmpty))
                             {
                                 Array.Resize(ref tension_Coeffs, 6);
                                 for (j = 0; j < tension_Coeffs.Length; j = j + 1)
@@ -778,6 +807,8 @@ namespace MeterProgram
                     {
                         sw = new StreamWriter(s);
                         sw.WriteLine(comboBox_coeffForceUnits.Text);
+                        Array.Resize(ref tension_Coeffs, Math.Max(compression_Coeffs.Length, tension_Coeffs.Length));
+                        Array.Resize(ref compression_Coeffs, tension_Coeffs.Length);
                         for (b = 0; b < compression_Coeffs.Length; b = b + 1)
                         {
                             sw.WriteLine(compression_Coeffs[b] + "," + tension_Coeffs[b]);

@@ -23,6 +23,9 @@ namespace MeterProgram
             }
             else if (fileExtension != "doc")
             {
+                Microsoft.Office.Interop.Excel.Application excelApp = null;
+                Microsoft.Office.Interop.Excel.Workbook wb = null;
+                Microsoft.Office.Interop.Excel.Worksheet excelWorksheet = null;
                 try
                 {
                     SaveFileDialog saveFileDialog = new SaveFileDialog();
@@ -34,9 +37,6 @@ namespace MeterProgram
                     saveFileDialog.OverwritePrompt = false;
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        Microsoft.Office.Interop.Excel.Application excelApp = null;
-                        Microsoft.Office.Interop.Excel.Workbook wb = null;
-                        Microsoft.Office.Interop.Excel.Worksheet excelWorksheet = null;
                         excelApp = new Microsoft.Office.Interop.Excel.Application();
                         wb = excelApp.Workbooks.Add(1);
                         excelWorksheet = (Microsoft.Office.Interop.Excel.Worksheet)wb.ActiveSheet;
@@ -450,10 +450,6 @@ namespace MeterProgram
                                 wb.ExportAsFixedFormat(XlFixedFormatType.xlTypePDF, saveFileDialog.FileName, missing, missing, missing, missing, missing, missing, missing);
                                 wb.Close(false, missing, missing);
                             }
-                            excelApp.Quit();
-                            releaseObject(excelWorksheet);
-                            releaseObject(wb);
-                            releaseObject(excelApp);
                         }
                         catch (System.Exception saveExcelEx)
                         {
@@ -464,6 +460,16 @@ namespace MeterProgram
                 catch (System.Exception exportEx)
                 {
                     MessageBox.Show(exportEx.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    if (excelApp != null)
+                    {
+                        excelApp.Quit();
+                        releaseObject(excelWorksheet);
+                        releaseObject(wb);
+                        releaseObject(excelApp);
+                    }
                 }
               
             }
