@@ -27,13 +27,13 @@ namespace MeterProgram
         {
             this.components = new System.ComponentModel.Container();
             this.serialPort = new System.IO.Ports.SerialPort(this.components);
-            this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
+            this.backgroundWorker_detectDevices = new System.ComponentModel.BackgroundWorker();
             this.timer_readSerial = new System.Windows.Forms.Timer(this.components);
             this.timer_flashDetectDevice = new System.Windows.Forms.Timer(this.components);
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.toolTips = new System.Windows.Forms.ToolTip(this.components);
             this.saveFileDialog_coeffs = new System.Windows.Forms.SaveFileDialog();
-            this.mainMenu1 = new System.Windows.Forms.MainMenu(this.components);
+            this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
             this.menuItem_file = new System.Windows.Forms.MenuItem();
             this.menuItem_exit = new System.Windows.Forms.MenuItem();
             this.menuItem_help = new System.Windows.Forms.MenuItem();
@@ -50,8 +50,8 @@ namespace MeterProgram
             this.label_meterSerialSelect = new System.Windows.Forms.Label();
             this.comboBox_meterSerial = new System.Windows.Forms.ComboBox();
             this.button_refreshPorts = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.button_checkPort = new System.Windows.Forms.Button();
+            this.button_portOpen = new System.Windows.Forms.Button();
             this.button_liveReading = new System.Windows.Forms.Button();
             this.groupBox_loadCell = new System.Windows.Forms.GroupBox();
             this.label_loadCellSelect = new System.Windows.Forms.Label();
@@ -79,16 +79,16 @@ namespace MeterProgram
             this.label_serialLive = new System.Windows.Forms.Label();
             this.label_disableMeters = new System.Windows.Forms.Label();
             this.label_peak = new System.Windows.Forms.Label();
-            this.richTextBox1 = new System.Windows.Forms.RichTextBox();
+            this.textBox_peakReading = new System.Windows.Forms.RichTextBox();
             this.label_direcMeterReading = new System.Windows.Forms.Label();
             this.textBox_direcMeterReading = new System.Windows.Forms.TextBox();
             this.label_rawInput = new System.Windows.Forms.Label();
             this.textBox_rawInput = new System.Windows.Forms.TextBox();
             this.label_rawOutput = new System.Windows.Forms.Label();
             this.textbox_rawOutput = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.label_forceTypeCaption = new System.Windows.Forms.Label();
             this.label_forceType = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.label_meterSerialCaption = new System.Windows.Forms.Label();
             this.label_meterSerial = new System.Windows.Forms.Label();
             this.label_refreshSpeed = new System.Windows.Forms.Label();
             this.trackBar_refreshSpeed = new System.Windows.Forms.TrackBar();
@@ -110,7 +110,7 @@ namespace MeterProgram
             this.comboBox_forceUnits = new System.Windows.Forms.ComboBox();
             this.label_captureUnits = new System.Windows.Forms.Label();
             this.comboBox_captureUnits = new System.Windows.Forms.ComboBox();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.checkBox_averageReadings = new System.Windows.Forms.CheckBox();
             this.pictureBox_mainLogo = new System.Windows.Forms.PictureBox();
             this.textBox_settingStatus = new System.Windows.Forms.RichTextBox();
             this.dataGridView_liveReading = new System.Windows.Forms.DataGridView();
@@ -141,7 +141,7 @@ namespace MeterProgram
             this.comboBox_exportFormat = new System.Windows.Forms.ComboBox();
             this.button_export = new System.Windows.Forms.Button();
             this.tabPage_About = new System.Windows.Forms.TabPage();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.panel_about = new System.Windows.Forms.Panel();
             this.panel_resetMeter = new System.Windows.Forms.Panel();
             this.label_resetMeter = new System.Windows.Forms.Label();
             this.textBox_resetMeter = new System.Windows.Forms.RichTextBox();
@@ -174,13 +174,13 @@ namespace MeterProgram
             this.panel_resetMeter.SuspendLayout();
             this.SuspendLayout();
             // 
-            // backgroundWorker1
+            // backgroundWorker_detectDevices
             // 
-            this.backgroundWorker1.WorkerReportsProgress = true;
-            this.backgroundWorker1.WorkerSupportsCancellation = true;
-            this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
-            this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker1_ProgressChanged);
-            this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
+            this.backgroundWorker_detectDevices.WorkerReportsProgress = true;
+            this.backgroundWorker_detectDevices.WorkerSupportsCancellation = true;
+            this.backgroundWorker_detectDevices.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_detectDevices_DoWork);
+            this.backgroundWorker_detectDevices.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker_detectDevices_ProgressChanged);
+            this.backgroundWorker_detectDevices.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker_detectDevices_RunWorkerCompleted);
             // 
             // timer_readSerial
             // 
@@ -198,9 +198,9 @@ namespace MeterProgram
             this.timer2.Interval = 500;
             this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             // 
-            // mainMenu1
+            // mainMenu
             // 
-            this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.mainMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.menuItem_file,
             this.menuItem_help});
             // 
@@ -242,7 +242,7 @@ namespace MeterProgram
             this.tabControl.SelectedIndex = 0;
             this.tabControl.Size = new System.Drawing.Size(1024, 720);
             this.tabControl.TabIndex = 0;
-            this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabPage_liveReading_Click);
+            this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabControl_SelectedIndexChanged);
             this.tabControl.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tabControl_KeyUp);
             // 
             // tabPage_Meters
@@ -269,8 +269,8 @@ namespace MeterProgram
             this.groupBox_meters.Controls.Add(this.label_meterSerialSelect);
             this.groupBox_meters.Controls.Add(this.comboBox_meterSerial);
             this.groupBox_meters.Controls.Add(this.button_refreshPorts);
-            this.groupBox_meters.Controls.Add(this.button4);
-            this.groupBox_meters.Controls.Add(this.button1);
+            this.groupBox_meters.Controls.Add(this.button_checkPort);
+            this.groupBox_meters.Controls.Add(this.button_portOpen);
             this.groupBox_meters.Controls.Add(this.button_liveReading);
             this.groupBox_meters.Location = new System.Drawing.Point(20, 20);
             this.groupBox_meters.Name = "groupBox_meters";
@@ -347,23 +347,23 @@ namespace MeterProgram
             this.button_refreshPorts.Text = "Refresh";
             this.button_refreshPorts.Click += new System.EventHandler(this.button_refreshPorts_Click);
             // 
-            // button4
+            // button_checkPort
             // 
-            this.button4.Font = new System.Drawing.Font("Microsoft Sans Serif", button_Font);
-            this.button4.Location = new System.Drawing.Point(320, 78);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(button_Size[0], button_Size[1]);
-            this.button4.Text = "Check Port";
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.button_checkPort.Font = new System.Drawing.Font("Microsoft Sans Serif", button_Font);
+            this.button_checkPort.Location = new System.Drawing.Point(320, 78);
+            this.button_checkPort.Name = "button_checkPort";
+            this.button_checkPort.Size = new System.Drawing.Size(button_Size[0], button_Size[1]);
+            this.button_checkPort.Text = "Check Port";
+            this.button_checkPort.Click += new System.EventHandler(this.button_checkPort_Click);
             // 
-            // button1
+            // button_portOpen
             // 
-            this.button1.Font = new System.Drawing.Font("Microsoft Sans Serif", button_Font);
-            this.button1.Location = new System.Drawing.Point(320, 128);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(button_Size[0], button_Size[1]);
-            this.button1.Text = "Port Open?";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.button_portOpen.Font = new System.Drawing.Font("Microsoft Sans Serif", button_Font);
+            this.button_portOpen.Location = new System.Drawing.Point(320, 128);
+            this.button_portOpen.Name = "button_portOpen";
+            this.button_portOpen.Size = new System.Drawing.Size(button_Size[0], button_Size[1]);
+            this.button_portOpen.Text = "Port Open?";
+            this.button_portOpen.Click += new System.EventHandler(this.button_portOpen_Click);
             // 
             // button_liveReading
             // 
@@ -372,7 +372,7 @@ namespace MeterProgram
             this.button_liveReading.Name = "button_liveReading";
             this.button_liveReading.Size = new System.Drawing.Size(button_Size[0], button_Size[1]);
             this.button_liveReading.Text = "Live Reading";
-            this.button_liveReading.Click += new System.EventHandler(this.button_liveReading_Click_1);
+            this.button_liveReading.Click += new System.EventHandler(this.button_liveReading_Click);
             // 
             // groupBox_loadCell
             // 
@@ -507,7 +507,7 @@ namespace MeterProgram
             this.button_coeffUpdate.Name = "button_coeffUpdate";
             this.button_coeffUpdate.Size = new System.Drawing.Size(button_Size[0], button_Size[1]);
             this.button_coeffUpdate.Text = "Edit";
-            this.button_coeffUpdate.Click += new System.EventHandler(this.button2_Click);
+            this.button_coeffUpdate.Click += new System.EventHandler(this.button_coeffUpdate_Click);
             // 
             // button_saveCoeffs
             // 
@@ -517,7 +517,7 @@ namespace MeterProgram
             this.button_saveCoeffs.Name = "button_saveCoeffs";
             this.button_saveCoeffs.Size = new System.Drawing.Size(button_Size[0], button_Size[1]);
             this.button_saveCoeffs.Text = "Save";
-            this.button_saveCoeffs.Click += new System.EventHandler(this.button1_Click_1);
+            this.button_saveCoeffs.Click += new System.EventHandler(this.button_saveCoeffs_Click);
             // 
             // button_discardCoeffs
             // 
@@ -527,7 +527,7 @@ namespace MeterProgram
             this.button_discardCoeffs.Name = "button_discardCoeffs";
             this.button_discardCoeffs.Size = new System.Drawing.Size(button_Size[0], button_Size[1]);
             this.button_discardCoeffs.Text = "Discard";
-            this.button_discardCoeffs.Click += new System.EventHandler(this.button2_Click_1);
+            this.button_discardCoeffs.Click += new System.EventHandler(this.button_discardCoeffs_Click);
             // 
             // progressBar_comDetect
             // 
@@ -572,16 +572,16 @@ namespace MeterProgram
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_serialLive);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_disableMeters);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_peak);
-            this.splitContainer_liveReadings.Panel1.Controls.Add(this.richTextBox1);
+            this.splitContainer_liveReadings.Panel1.Controls.Add(this.textBox_peakReading);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_direcMeterReading);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.textBox_direcMeterReading);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_rawInput);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.textBox_rawInput);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_rawOutput);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.textbox_rawOutput);
-            this.splitContainer_liveReadings.Panel1.Controls.Add(this.label2);
+            this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_forceTypeCaption);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_forceType);
-            this.splitContainer_liveReadings.Panel1.Controls.Add(this.label3);
+            this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_meterSerialCaption);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_meterSerial);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_refreshSpeed);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.trackBar_refreshSpeed);
@@ -603,7 +603,7 @@ namespace MeterProgram
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.comboBox_forceUnits);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.label_captureUnits);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.comboBox_captureUnits);
-            this.splitContainer_liveReadings.Panel1.Controls.Add(this.checkBox1);
+            this.splitContainer_liveReadings.Panel1.Controls.Add(this.checkBox_averageReadings);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.pictureBox_mainLogo);
             this.splitContainer_liveReadings.Panel1.Controls.Add(this.textBox_settingStatus);
             this.splitContainer_liveReadings.Panel2.Controls.Add(this.dataGridView_liveReading);
@@ -662,13 +662,13 @@ namespace MeterProgram
             this.label_peak.Size = new System.Drawing.Size(95, 20);
             this.label_peak.Text = "Peak";
             // 
-            // richTextBox1
+            // textBox_peakReading
             // 
-            this.richTextBox1.Location = new System.Drawing.Point(110, 70);
-            this.richTextBox1.Name = "richTextBox1";
-            this.richTextBox1.ReadOnly = true;
-            this.richTextBox1.Size = new System.Drawing.Size(290, 28);
-            this.richTextBox1.Text = "0.0 ";
+            this.textBox_peakReading.Location = new System.Drawing.Point(110, 70);
+            this.textBox_peakReading.Name = "textBox_peakReading";
+            this.textBox_peakReading.ReadOnly = true;
+            this.textBox_peakReading.Size = new System.Drawing.Size(290, 28);
+            this.textBox_peakReading.Text = "0.0 ";
             // 
             // label_direcMeterReading
             // 
@@ -712,13 +712,13 @@ namespace MeterProgram
             this.textbox_rawOutput.Name = "textbox_rawOutput";
             this.textbox_rawOutput.Size = new System.Drawing.Size(textBox_Size[0], textBox_Size[1]);
             // 
-            // label2
+            // label_forceTypeCaption
             // 
-            this.label2.Location = new System.Drawing.Point(10, 203);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(45, 20);
-            this.label2.Text = "Mode:";
-            this.label2.Visible = false;
+            this.label_forceTypeCaption.Location = new System.Drawing.Point(10, 203);
+            this.label_forceTypeCaption.Name = "label_forceTypeCaption";
+            this.label_forceTypeCaption.Size = new System.Drawing.Size(45, 20);
+            this.label_forceTypeCaption.Text = "Mode:";
+            this.label_forceTypeCaption.Visible = false;
             // 
             // label_forceType
             // 
@@ -727,13 +727,13 @@ namespace MeterProgram
             this.label_forceType.Size = new System.Drawing.Size(100, 20);
             this.label_forceType.Visible = false;
             // 
-            // label3
+            // label_meterSerialCaption
             // 
-            this.label3.Location = new System.Drawing.Point(160, 203);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(70, 20);
-            this.label3.Text = "Meter S/N:";
-            this.label3.Visible = false;
+            this.label_meterSerialCaption.Location = new System.Drawing.Point(160, 203);
+            this.label_meterSerialCaption.Name = "label_meterSerialCaption";
+            this.label_meterSerialCaption.Size = new System.Drawing.Size(70, 20);
+            this.label_meterSerialCaption.Text = "Meter S/N:";
+            this.label_meterSerialCaption.Visible = false;
             // 
             // label_meterSerial
             // 
@@ -760,7 +760,7 @@ namespace MeterProgram
             this.trackBar_refreshSpeed.SmallChange = 50;
             this.trackBar_refreshSpeed.TickFrequency = 250;
             this.trackBar_refreshSpeed.Value = 500;
-            this.trackBar_refreshSpeed.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+            this.trackBar_refreshSpeed.Scroll += new System.EventHandler(this.trackBar_refreshSpeed_Scroll);
             // 
             // label_decimalPrecision
             // 
@@ -807,7 +807,7 @@ namespace MeterProgram
             this.trackBar_dataPoints.Name = "trackBar_dataPoints";
             this.trackBar_dataPoints.Size = new System.Drawing.Size(100, 45);
             this.trackBar_dataPoints.Value = 10;
-            this.trackBar_dataPoints.Scroll += new System.EventHandler(this.trackBar3_Scroll);
+            this.trackBar_dataPoints.Scroll += new System.EventHandler(this.trackBar_dataPoints_Scroll);
             // 
             // label_numberRuns
             // 
@@ -823,7 +823,7 @@ namespace MeterProgram
             this.trackBar_numberRuns.Name = "trackBar_numberRuns";
             this.trackBar_numberRuns.Size = new System.Drawing.Size(100, 45);
             this.trackBar_numberRuns.Value = 3;
-            this.trackBar_numberRuns.Scroll += new System.EventHandler(this.trackBar2_Scroll);
+            this.trackBar_numberRuns.Scroll += new System.EventHandler(this.trackBar_numberRuns_Scroll);
             // 
             // button_enableRead
             // 
@@ -923,13 +923,13 @@ namespace MeterProgram
             this.comboBox_captureUnits.Size = new System.Drawing.Size(comboBox_Size[0], comboBox_Size[1]);
             this.comboBox_captureUnits.SelectedIndex = 0;
             // 
-            // checkBox1
+            // checkBox_averageReadings
             // 
-            this.checkBox1.Location = new System.Drawing.Point(500, 300);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(181, 24);
-            this.checkBox1.Text = "Average readings";
-            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBox_averageReadings.Location = new System.Drawing.Point(500, 300);
+            this.checkBox_averageReadings.Name = "checkBox_averageReadings";
+            this.checkBox_averageReadings.Size = new System.Drawing.Size(181, 24);
+            this.checkBox_averageReadings.Text = "Average readings";
+            this.checkBox_averageReadings.CheckedChanged += new System.EventHandler(this.checkBox_averageReadings_CheckedChanged);
             // 
             // pictureBox_mainLogo
             // 
@@ -1156,18 +1156,18 @@ namespace MeterProgram
             // 
             // tabPage_About
             // 
-            this.tabPage_About.Controls.Add(this.panel1);
+            this.tabPage_About.Controls.Add(this.panel_about);
             this.tabPage_About.Location = new System.Drawing.Point(4, 22);
             this.tabPage_About.Name = "tabPage_About";
             this.tabPage_About.Size = new System.Drawing.Size(1016, 694);
             this.tabPage_About.Text = "About";
             // 
-            // panel1
+            // panel_about
             // 
-            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(1016, 694);
+            this.panel_about.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel_about.Location = new System.Drawing.Point(0, 0);
+            this.panel_about.Name = "panel_about";
+            this.panel_about.Size = new System.Drawing.Size(1016, 694);
             // 
             // panel_resetMeter
             // 
@@ -1209,7 +1209,7 @@ namespace MeterProgram
             this.ClientSize = new System.Drawing.Size(1024, 720);
             this.Controls.Add(this.panel_resetMeter);
             this.Controls.Add(this.tabControl);
-            this.Menu = this.mainMenu1;
+            this.Menu = this.mainMenu;
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Syrevia Calibrator";
@@ -1257,13 +1257,13 @@ namespace MeterProgram
         }
 
         private System.IO.Ports.SerialPort serialPort;
-        private System.ComponentModel.BackgroundWorker backgroundWorker1;
+        private System.ComponentModel.BackgroundWorker backgroundWorker_detectDevices;
         private System.Windows.Forms.Timer timer_readSerial;
         private System.Windows.Forms.Timer timer_flashDetectDevice;
         private System.Windows.Forms.Timer timer2;
         private System.Windows.Forms.ToolTip toolTips;
         private System.Windows.Forms.SaveFileDialog saveFileDialog_coeffs;
-        private System.Windows.Forms.MainMenu mainMenu1;
+        private System.Windows.Forms.MainMenu mainMenu;
         private System.Windows.Forms.MenuItem menuItem_file;
         private System.Windows.Forms.MenuItem menuItem_exit;
         private System.Windows.Forms.MenuItem menuItem_help;
@@ -1280,8 +1280,8 @@ namespace MeterProgram
         private System.Windows.Forms.Label label_meterSerialSelect;
         private System.Windows.Forms.ComboBox comboBox_meterSerial;
         private System.Windows.Forms.Button button_refreshPorts;
-        private System.Windows.Forms.Button button4;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button_checkPort;
+        private System.Windows.Forms.Button button_portOpen;
         private System.Windows.Forms.Button button_liveReading;
         private System.Windows.Forms.GroupBox groupBox_loadCell;
         private System.Windows.Forms.Label label_loadCellSelect;
@@ -1309,16 +1309,16 @@ namespace MeterProgram
         private System.Windows.Forms.Label label_serialLive;
         private System.Windows.Forms.Label label_disableMeters;
         private System.Windows.Forms.Label label_peak;
-        private System.Windows.Forms.RichTextBox richTextBox1;
+        private System.Windows.Forms.RichTextBox textBox_peakReading;
         private System.Windows.Forms.Label label_direcMeterReading;
         private System.Windows.Forms.TextBox textBox_direcMeterReading;
         private System.Windows.Forms.Label label_rawInput;
         private System.Windows.Forms.TextBox textBox_rawInput;
         private System.Windows.Forms.Label label_rawOutput;
         private System.Windows.Forms.TextBox textbox_rawOutput;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label_forceTypeCaption;
         private System.Windows.Forms.Label label_forceType;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label_meterSerialCaption;
         private System.Windows.Forms.Label label_meterSerial;
         private System.Windows.Forms.Label label_refreshSpeed;
         private System.Windows.Forms.TrackBar trackBar_refreshSpeed;
@@ -1340,7 +1340,7 @@ namespace MeterProgram
         private System.Windows.Forms.ComboBox comboBox_forceUnits;
         private System.Windows.Forms.Label label_captureUnits;
         private System.Windows.Forms.ComboBox comboBox_captureUnits;
-        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox checkBox_averageReadings;
         private System.Windows.Forms.PictureBox pictureBox_mainLogo;
         private System.Windows.Forms.RichTextBox textBox_settingStatus;
         private System.Windows.Forms.DataGridView dataGridView_liveReading;
@@ -1371,7 +1371,7 @@ namespace MeterProgram
         private System.Windows.Forms.ComboBox comboBox_exportFormat;
         private System.Windows.Forms.Button button_export;
         private System.Windows.Forms.TabPage tabPage_About;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel_about;
         private System.Windows.Forms.Panel panel_resetMeter;
         private System.Windows.Forms.Label label_resetMeter;
         private System.Windows.Forms.RichTextBox textBox_resetMeter;

@@ -537,9 +537,9 @@ namespace MeterProgram
 
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_averageReadings_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBox1.Checked == true)
+            if (checkBox_averageReadings.Checked == true)
             {
                 averageReadings = true;
             }

@@ -24,13 +24,13 @@ namespace MeterProgram
         public MainForm()
         {
             InitializeComponent();
-            trackBar2_Scroll(null, null);
-            trackBar3_Scroll(null, null);
+            trackBar_numberRuns_Scroll(null, null);
+            trackBar_dataPoints_Scroll(null, null);
             Initialize_LoadCells("");
             Set_ToolTips();
         }
 
-        void trackBar2_Scroll(object sender, EventArgs e)
+        void trackBar_numberRuns_Scroll(object sender, EventArgs e)
         {
             int previousRunsValue = previousRuns;
             int runs = trackBar_numberRuns.Value;

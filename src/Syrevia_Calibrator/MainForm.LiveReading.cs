@@ -336,11 +336,11 @@ namespace MeterProgram
             }
             try
             {
-                previous_reading = Convert.ToDecimal(richTextBox1.Text.Substring(0, richTextBox1.Text.IndexOf(" ")));
+                previous_reading = Convert.ToDecimal(textBox_peakReading.Text.Substring(0, textBox_peakReading.Text.IndexOf(" ")));
                 current_reading = Convert.ToDecimal(textBox_meterReadingEngingeeringUnits.Text.Substring(0, textBox_meterReadingEngingeeringUnits.Text.IndexOf(" ")));
                 if (current_reading > previous_reading)
                 {
-                    richTextBox1.Text = textBox_meterReadingEngingeeringUnits.Text;
+                    textBox_peakReading.Text = textBox_meterReadingEngingeeringUnits.Text;
                 }
             }
             catch {
@@ -412,7 +412,7 @@ namespace MeterProgram
                     textbox_rawOutput.Text =dummy;
 
                 }
-                richTextBox1.Text = "0.0 ";
+                textBox_peakReading.Text = "0.0 ";
             }
             catch (Exception caught)
             {
@@ -441,8 +441,8 @@ namespace MeterProgram
                 tabPage_Meters.Enabled = false;
                 label_forceType.Visible = true;
                 label_meterSerial.Visible = true;
-                label2.Visible = true;
-                label3.Visible = true;
+                label_forceTypeCaption.Visible = true;
+                label_meterSerialCaption.Visible = true;
                 label_forceType.Text = comboBox_forceMode.Text;
                 label_meterSerial.Text = comboBox_meterSerial.Text;
                 label_disableMeters.Visible = true;
@@ -485,14 +485,14 @@ namespace MeterProgram
             tabPage_Meters.Enabled = true;
             label_forceType.Visible = false;
             label_meterSerial.Visible = false;
-            label2.Visible = false;
-            label3.Visible = false;
+            label_forceTypeCaption.Visible = false;
+            label_meterSerialCaption.Visible = false;
             label_disableMeters.Visible = false;
             label_disableMeters.Enabled = false;
             pictureBox_mainLogo.Enabled = true;
         }
 
-        void trackBar1_Scroll(object sender, EventArgs e)
+        void trackBar_refreshSpeed_Scroll(object sender, EventArgs e)
         {
             int serial_refreshValue = trackBar_refreshSpeed.Value;
             toolTips.SetToolTip(trackBar_refreshSpeed, serial_refreshValue.ToString());
@@ -551,7 +551,7 @@ namespace MeterProgram
             label_resetMeter.Text = label_resetMeter.Text + (".");
         }
 
-        void button4_Click(object sender, EventArgs e)
+        void button_checkPort_Click(object sender, EventArgs e)
         {
             Exception ex = null;
             SerialPort check_port = null;
@@ -583,7 +583,7 @@ namespace MeterProgram
             }
         }
 
-        void button2_Click(object sender, EventArgs e)
+        void button_coeffUpdate_Click(object sender, EventArgs e)
         {
             button_newLoadCell.Enabled = false;
             button_coeffUpdate.Enabled = false;
@@ -619,7 +619,7 @@ namespace MeterProgram
             textBox_tensionCoeffs.BackColor = System.Drawing.Color.White;
         }
 
-        void trackBar3_Scroll(object sender, EventArgs e)
+        void trackBar_dataPoints_Scroll(object sender, EventArgs e)
         {
             int j = 0;
             DialogResult result;
@@ -692,7 +692,7 @@ namespace MeterProgram
 
         }
 
-        void tabPage_liveReading_Click(object sender, EventArgs e)
+        void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             int j;
             int tabselected = System.Convert.ToInt32(tabControl.SelectedIndex);
@@ -743,10 +743,10 @@ namespace MeterProgram
 
                 case 3:
                     {
-                        if (panel1.Controls.Count == 0)
+                        if (panel_about.Controls.Count == 0)
                         {
                             webBrowser_global = init_web_browser();
-                            panel1.Controls.Add(webBrowser_global);
+                            panel_about.Controls.Add(webBrowser_global);
                         }
                         break;
                     }
@@ -770,20 +770,20 @@ namespace MeterProgram
             ;
         }
 
-        void button_liveReading_Click_1(object sender, EventArgs e)
+        void button_liveReading_Click(object sender, EventArgs e)
         {
             tabControl.SelectedIndex = 1;
         }
 
       
         
-        void button1_Click(object sender, EventArgs e)
+        void button_portOpen_Click(object sender, EventArgs e)
         {
             bool port_state = serialPort.IsOpen;
             MessageBox.Show(port_state.ToString());
         }
 
-        void button1_Click_1(object sender, EventArgs e)
+        void button_saveCoeffs_Click(object sender, EventArgs e)
         {
             int b;
             System.IO.StreamWriter sw = null;

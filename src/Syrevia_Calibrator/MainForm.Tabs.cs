@@ -51,7 +51,7 @@ namespace MeterProgram
             
         }
 
-        private void button2_Click_1(object sender, EventArgs e)
+        private void button_discardCoeffs_Click(object sender, EventArgs e)
         {
             textBox_compressionCoeffs.ReadOnly = true;
             textBox_compressionCoeffs.Enabled = false;
@@ -316,7 +316,7 @@ namespace MeterProgram
                 label_testString.Visible = true;
                 progressBar_comDetect.Visible = true;
 
-                backgroundWorker1.RunWorkerAsync(portNames);
+                backgroundWorker_detectDevices.RunWorkerAsync(portNames);
             }
             catch (Exception)
             {
@@ -325,7 +325,7 @@ namespace MeterProgram
             }
         }
 
-        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        private void backgroundWorker_detectDevices_DoWork(object sender, DoWorkEventArgs e)
         {
             //Get a handle to the worker
             BackgroundWorker worker = null;
@@ -336,7 +336,7 @@ namespace MeterProgram
 
         }
 
-        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void backgroundWorker_detectDevices_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
          
             string[] ports = null;
@@ -445,7 +445,7 @@ namespace MeterProgram
 
         
         
-        private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void backgroundWorker_detectDevices_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             string[] portNames;
             //Update the progress bar using e.ProgressPercentage

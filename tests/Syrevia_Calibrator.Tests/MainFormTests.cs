@@ -116,7 +116,7 @@ namespace MeterProgram.Tests
         public void ForceTakesBlankCoefficientsAsZeroAndKeepsUpdatingWhileAveraging()
         {
             Get<RichTextBox>("textBox_compressionCoeffs").Text = "1\n\n0\n0\n0\n0";
-            Get<CheckBox>("checkBox1").Checked = true;
+            Get<CheckBox>("checkBox_averageReadings").Checked = true;
             try
             {
                 Get<TabControl>("tabControl").SelectedIndex = 1;
@@ -125,7 +125,7 @@ namespace MeterProgram.Tests
             }
             finally
             {
-                Get<CheckBox>("checkBox1").Checked = false;
+                Get<CheckBox>("checkBox_averageReadings").Checked = false;
             }
         }
 
@@ -162,7 +162,7 @@ namespace MeterProgram.Tests
             tabs.SelectedIndex = 3;
             tabs.SelectedIndex = 0;
             tabs.SelectedIndex = 3;
-            Assert.IsType<WebBrowser>(Assert.Single(Get<Panel>("panel1").Controls.Cast<Control>()));
+            Assert.IsType<WebBrowser>(Assert.Single(Get<Panel>("panel_about").Controls.Cast<Control>()));
         }
     }
 }

@@ -68,7 +68,7 @@ namespace MeterProgram.Tests
         [Fact]
         public void DiscoverDevicesFindsEachMeterWithItsPortAndSerial()
         {
-            var found = (string[])Call("Discover_Devices", new[] { "/dev/ttyUSB_gone" }.Concat(SerialPort.GetPortNames()).ToArray(), Get<BackgroundWorker>("backgroundWorker1"), new DoWorkEventArgs(null));
+            var found = (string[])Call("Discover_Devices", new[] { "/dev/ttyUSB_gone" }.Concat(SerialPort.GetPortNames()).ToArray(), Get<BackgroundWorker>("backgroundWorker_detectDevices"), new DoWorkEventArgs(null));
             Assert.Equal(meters.Select(m => m[1] + ",9600," + m[0] + "," + m[2]).OrderBy(d => d), found.OrderBy(d => d));
             Assert.Equal(100, Get<ProgressBar>("progressBar_comDetect").Value);
             Assert.Equal("Done Discovery.", Get<Label>("label_testString").Text);
@@ -88,7 +88,7 @@ namespace MeterProgram.Tests
 
             File.WriteAllText(meter[3], "0");
             Assert.Equal("1 N", Read());
-            Assert.Equal("55 N", Get<RichTextBox>("richTextBox1").Text);
+            Assert.Equal("55 N", Get<RichTextBox>("textBox_peakReading").Text);
 
             File.WriteAllText(meter[3], "0.25");
             Get<ComboBox>("comboBox_forceUnits").SelectedItem = "mV/V";
@@ -109,7 +109,7 @@ namespace MeterProgram.Tests
             Assert.Equal("55 N", Read());
             Click("button_tare");
             Assert.Equal("1 N", Read());
-            Assert.Equal("1 N", Get<RichTextBox>("richTextBox1").Text);
+            Assert.Equal("1 N", Get<RichTextBox>("textBox_peakReading").Text);
             Click("button_disableRead");
         }
 
@@ -118,9 +118,9 @@ namespace MeterProgram.Tests
         {
             string port = meters[0][1];
             Choose(meters[0][0], port, meters[0][2]);
-            Assert.Equal(new[] { "Port " + port + " is available for communication." }, Answering(DialogResult.OK, () => Click("button4")));
+            Assert.Equal(new[] { "Port " + port + " is available for communication." }, Answering(DialogResult.OK, () => Click("button_checkPort")));
             Choose(meters[0][0], "/dev/ttyUSB_gone", meters[0][2]);
-            Assert.Equal(new[] { "Port /dev/ttyUSB_gone is already open or unavailable." }, Answering(DialogResult.OK, () => Click("button4")));
+            Assert.Equal(new[] { "Port /dev/ttyUSB_gone is already open or unavailable." }, Answering(DialogResult.OK, () => Click("button_checkPort")));
         }
 
         [Fact]
