@@ -91,9 +91,9 @@ namespace MeterProgram
             }
         }
 
-        protected override void Dispose(bool e)
+        protected override void Dispose(bool disposing)
         {
-            if (e)
+            if (disposing)
             {
                 try
                 {

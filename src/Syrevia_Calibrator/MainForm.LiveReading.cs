@@ -73,11 +73,11 @@ namespace MeterProgram
             double serialRead = 0;
             string decimals = null;
             string raw = null;
-            string buf1 = null;
+            string read_DSC = null;
             decimal current_reading = 0;
             decimal previous_reading = 0;
             string read_M4215 = null;
-            buf1 = null;
+            read_DSC = null;
             serialRead = 0;
             if (label_disableMeters.Visible == true)
             {
@@ -262,10 +262,10 @@ namespace MeterProgram
                 if (comboBox_meterSelect.Text == "DSC" && serialPort.IsOpen == flip)
                 {
                     serialPort.Write("!001:SYS?\r");
-                    buf1 = serialPort.ReadTo("\r");
+                    read_DSC = serialPort.ReadTo("\r");
                     textBox_rawInput.Text = "!001:SYS?\\r";
-                    textbox_rawOutput.Text = buf1;
-                    textBox_direcMeterReading.Text = buf1;
+                    textbox_rawOutput.Text = read_DSC;
+                    textBox_direcMeterReading.Text = read_DSC;
                     if (mvvOutput == flip)
                     {
                         textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
@@ -275,7 +275,7 @@ namespace MeterProgram
                     {
                         try
                         {
-                            serialRead = Convert.ToDouble(convert_culture_string(buf1));
+                            serialRead = Convert.ToDouble(convert_culture_string(read_DSC));
                         }
                         catch (Exception)
                         {
@@ -360,14 +360,14 @@ namespace MeterProgram
 
         void enable_Tare_click(object sender, EventArgs e)
         {
-            string dummy = null;
+            string reply = null;
             char[] buf = null;
-            string comm = null;
+            string command = null;
             string temp_m4215 = null;
             temp_m4215 = null;
             buf = null;
-            dummy = null;
-            comm = null;
+            reply = null;
+            command = null;
             try
             {
                 if (!serialPort.IsOpen)
@@ -402,14 +402,14 @@ namespace MeterProgram
                     Array.Resize(ref buf, 12);
                     serialPort.Write("!001:SRAW?\r");
                     System.Threading.Thread.Sleep(40);
-                    dummy = serialPort.ReadTo("\r");
-                    comm = "!001:SZ=" + dummy + "\r";
-                    serialPort.Write(comm);
+                    reply = serialPort.ReadTo("\r");
+                    command = "!001:SZ=" + reply + "\r";
+                    serialPort.Write(command);
                     System.Threading.Thread.Sleep(40);
                     serialPort.Read(buf, 0, 9);
-                    dummy = new string(buf);
-                    textBox_rawInput.Text = comm;
-                    textbox_rawOutput.Text =dummy;
+                    reply = new string(buf);
+                    textBox_rawInput.Text = command;
+                    textbox_rawOutput.Text =reply;
 
                 }
                 textBox_peakReading.Text = "0.0 ";

@@ -21,14 +21,14 @@ namespace MeterProgram
             
             string tempLine = null;
             String[] arryCoeffs = null;
-            string temp = null;
+            string coeffFile = null;
 
             if (string.IsNullOrEmpty(comboBox_loadCellSelect.Text))
                 return;
             else
-                temp = Directory.GetCurrentDirectory()+"\\Load Cells\\Coefficient Files\\" + comboBox_loadCellSelect.Text + ".mhcoeff";
-            textBox_coeffFile.Text = temp;
-            sr = new StreamReader(temp);
+                coeffFile = Directory.GetCurrentDirectory()+"\\Load Cells\\Coefficient Files\\" + comboBox_loadCellSelect.Text + ".mhcoeff";
+            textBox_coeffFile.Text = coeffFile;
+            sr = new StreamReader(coeffFile);
             try
             {
                 textBox_compressionCoeffs.Clear();
@@ -339,9 +339,9 @@ namespace MeterProgram
         private void backgroundWorker_detectDevices_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
          
-            string[] ports = null;
+            string[] devices = null;
             string[] baud, meterSelect, meterSerial;
-            string[] temp = null;
+            string[] comPorts = null;
             string[] fields = null;
             meterSelect = meterSerial = baud = null;
 
@@ -365,40 +365,40 @@ namespace MeterProgram
 
             try
             {
-                ports = (string[])e.Result;
-                temp = new string[ports.Length];
-                meterSelect = new string[ports.Length];
-                baud = new string[ports.Length];
-                meterSerial = new string[ports.Length];
+                devices = (string[])e.Result;
+                comPorts = new string[devices.Length];
+                meterSelect = new string[devices.Length];
+                baud = new string[devices.Length];
+                meterSerial = new string[devices.Length];
 
-                for (int i = 0; i < ports.Length; i++)
+                for (int i = 0; i < devices.Length; i++)
                 {
-                    fields = ports[i].Split(new Char[] { ',' });
-                    temp[i] = fields[0];
+                    fields = devices[i].Split(new Char[] { ',' });
+                    comPorts[i] = fields[0];
                     baud[i] = fields[1];
                     meterSelect[i] = fields[2];
                     meterSerial[i] = "#"+fields[3];
                 }
-                if (ports.Length == 1)
+                if (devices.Length == 1)
                 {
-                    MessageBox.Show("Devices FOUND!"+"\n\n"+ meterSelect[0] + " (S/N: " + meterSerial[0] + ") on " + temp[0] + " @ " + baud[0], "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Devices FOUND!"+"\n\n"+ meterSelect[0] + " (S/N: " + meterSerial[0] + ") on " + comPorts[0] + " @ " + baud[0], "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                if (ports.Length == 2)
+                if (devices.Length == 2)
                 {
-                    MessageBox.Show("Devices FOUND!" + "\n\n" + meterSelect[0] + " (S/N: " + meterSerial[0] + ") on " + temp[0] + " @ " + baud[0] + "\n\n" + meterSelect[1] + " (S/N: " + meterSerial[1] + ") on " + temp[1] + " @ " + baud[1], "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Devices FOUND!" + "\n\n" + meterSelect[0] + " (S/N: " + meterSerial[0] + ") on " + comPorts[0] + " @ " + baud[0] + "\n\n" + meterSelect[1] + " (S/N: " + meterSerial[1] + ") on " + comPorts[1] + " @ " + baud[1], "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                if (ports.Length == 3)
+                if (devices.Length == 3)
                 {
-                    MessageBox.Show("Devices FOUND!" + "\n\n" + meterSelect[0] + " (S/N: " + meterSerial[0] + ") on " + temp[0] + " @ " + baud[0] + "\n\n" + meterSelect[1] + " (S/N: " + meterSerial[1] + ") on " + temp[1] + " @ " + baud[1] + "\n\n" + meterSelect[2] + " (S/N: " + meterSerial[2] + ") on " + temp[2] + " @ " + baud[2], "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Devices FOUND!" + "\n\n" + meterSelect[0] + " (S/N: " + meterSerial[0] + ") on " + comPorts[0] + " @ " + baud[0] + "\n\n" + meterSelect[1] + " (S/N: " + meterSerial[1] + ") on " + comPorts[1] + " @ " + baud[1] + "\n\n" + meterSelect[2] + " (S/N: " + meterSerial[2] + ") on " + comPorts[2] + " @ " + baud[2], "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                if (ports.Length > 3)
+                if (devices.Length > 3)
                 {
                     MessageBox.Show("Too many devices detected. Please connect 3 or fewer devices.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
-                if (ports.Length <= 3)
+                if (devices.Length <= 3)
                 {
-                    comboBox_comPort.Items.AddRange(temp);
+                    comboBox_comPort.Items.AddRange(comPorts);
                     comboBox_meterSelect.Items.AddRange(meterSelect);
                     comboBox_baudRate.Items.AddRange(baud);
                     comboBox_meterSerial.Items.AddRange(meterSerial);
