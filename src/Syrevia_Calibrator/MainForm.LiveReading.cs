@@ -69,7 +69,6 @@ namespace MeterProgram
 
         void serial_readline_Tick(object sender, EventArgs e)
         {
-            bool flip = true;
             double serialRead = 0;
             string decimals = null;
             string raw = null;
@@ -156,7 +155,7 @@ namespace MeterProgram
             }
             try
             {
-                if (comboBox_meterSelect.Text == "DMP40" && serialPort.IsOpen == flip)
+                if (comboBox_meterSelect.Text == "DMP40" && serialPort.IsOpen)
                 {
                     serialPort.DiscardInBuffer();
                     serialPort.DiscardOutBuffer();
@@ -165,7 +164,7 @@ namespace MeterProgram
                     textBox_rawInput.Text = "MSV? 2\r";
                     textbox_rawOutput.Text = raw;
                     textBox_direcMeterReading.Text = raw;
-                    if (mvvOutput == flip)
+                    if (mvvOutput)
                     {
                         textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
                         return;
@@ -184,7 +183,7 @@ namespace MeterProgram
                         }
                     }
                 }
-                if (comboBox_meterSelect.Text == "HADI" && serialPort.IsOpen == flip)
+                if (comboBox_meterSelect.Text == "HADI" && serialPort.IsOpen)
                 {
                     serialPort.Write("GN\r");
                     raw = serialPort.ReadTo("\r");
@@ -218,7 +217,7 @@ namespace MeterProgram
                         average_list.Dequeue();
                         average_list.Enqueue(serialRead);
                     }
-                    if (mvvOutput == flip)
+                    if (mvvOutput)
                     {
                         if (averageReadings == false)
                         {
@@ -232,7 +231,7 @@ namespace MeterProgram
                         return;
                     }
                 }
-                if (comboBox_meterSelect.Text == "M4215" && serialPort.IsOpen == flip)
+                if (comboBox_meterSelect.Text == "M4215" && serialPort.IsOpen)
                 {
                     serialPort.Write("@001V00081\r");
                     read_M4215 = serialPort.ReadLine();
@@ -240,7 +239,7 @@ namespace MeterProgram
                     textbox_rawOutput.Text = read_M4215;
                     raw = read_M4215.Substring(read_M4215.Length - 13);
                     textBox_direcMeterReading.Text = read_M4215.Substring(read_M4215.Length - 13, 8);
-                    if (mvvOutput == flip)
+                    if (mvvOutput)
                     {
                         textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
                         return;
@@ -259,14 +258,14 @@ namespace MeterProgram
                         }
                     }
                 }
-                if (comboBox_meterSelect.Text == "DSC" && serialPort.IsOpen == flip)
+                if (comboBox_meterSelect.Text == "DSC" && serialPort.IsOpen)
                 {
                     serialPort.Write("!001:SYS?\r");
                     read_DSC = serialPort.ReadTo("\r");
                     textBox_rawInput.Text = "!001:SYS?\\r";
                     textbox_rawOutput.Text = read_DSC;
                     textBox_direcMeterReading.Text = read_DSC;
-                    if (mvvOutput == flip)
+                    if (mvvOutput)
                     {
                         textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
                         return;
@@ -463,9 +462,7 @@ namespace MeterProgram
 
         void disable_read_Click(object sender, EventArgs e)
         {
-            bool flip = true;
-
-            if (serialPort.IsOpen == flip)
+            if (serialPort.IsOpen)
             {
                 if (comboBox_meterSelect.Text == "DMP40")
                 {
