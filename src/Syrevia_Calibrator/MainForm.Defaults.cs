@@ -55,8 +55,7 @@ namespace MeterProgram
 
         void trackBar_gridFontSize_Scroll(object sender, EventArgs e)
         {
-            int fontSize = trackBar_gridFontSize.Value;
-            switch (fontSize)
+            switch (trackBar_gridFontSize.Value)
             {
                 case 0:
                     dataGridView_liveReading.DefaultCellStyle.Font = new Font("Microsoft Sans Serif", 8.25F);

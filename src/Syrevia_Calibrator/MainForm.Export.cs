@@ -478,7 +478,6 @@ namespace MeterProgram
 
         private void releaseObject(object obj)
         {
-            Exception ex = null;
             try
             {
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
@@ -486,9 +485,8 @@ namespace MeterProgram
             }
             catch (Exception e)
             {
-                ex = e;
                 obj = null;
-                MessageBox.Show("Exception Occured while releasing object " + ex.ToString());
+                MessageBox.Show("Exception Occured while releasing object " + e.ToString());
             }
         }
 

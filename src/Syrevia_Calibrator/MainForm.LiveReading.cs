@@ -56,14 +56,12 @@ namespace MeterProgram
 
         private double average_reading(Queue<double> avg_list) {
             double sum = 0;
-            double avg = 0;
             double[] avg_array = null;
             avg_array = avg_list.ToArray();
             for (int i = 0; i < avg_array.Length; i = i+1) {
                 sum = sum + avg_array[i];
             }
-            avg = Math.Round(sum / avg_list.Count, 5);
-            return avg;
+            return Math.Round(sum / avg_list.Count, 5);
 
         }
 
@@ -76,8 +74,6 @@ namespace MeterProgram
             decimal current_reading = 0;
             decimal previous_reading = 0;
             string read_M4215 = null;
-            read_DSC = null;
-            serialRead = 0;
             if (label_disableMeters.Visible == true)
             {
                 label_disableMeters.Visible = false;
@@ -192,8 +188,7 @@ namespace MeterProgram
                     if(averageReadings == false){
                         textBox_direcMeterReading.Text = raw.Substring(1, raw.Length - 1);
                     }else {
-                        double mavg = average_reading(average_list);
-                        textBox_direcMeterReading.Text = mavg.ToString("0.00000");
+                        textBox_direcMeterReading.Text = average_reading(average_list).ToString("0.00000");
                     }
                     try
                     {
@@ -225,8 +220,7 @@ namespace MeterProgram
                         }
                         else
                         {
-                            double avgavg = average_reading(average_list);
-                            textBox_meterReadingEngingeeringUnits.Text = avgavg.ToString("0.00000");
+                            textBox_meterReadingEngingeeringUnits.Text = average_reading(average_list).ToString("0.00000");
                         }
                         return;
                     }
@@ -363,10 +357,6 @@ namespace MeterProgram
             char[] buf = null;
             string command = null;
             string temp_m4215 = null;
-            temp_m4215 = null;
-            buf = null;
-            reply = null;
-            command = null;
             try
             {
                 if (!serialPort.IsOpen)
@@ -421,7 +411,6 @@ namespace MeterProgram
 
         void enable_read_Click(object sender, EventArgs e)
         {
-            System.Exception ex = null;
             try
             {
                 stopWatch = new Stopwatch();
@@ -450,8 +439,7 @@ namespace MeterProgram
             }
             catch (Exception caught)
             {
-                ex = caught;
-                MessageBox.Show(ex.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(caught.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
 
         }
@@ -491,8 +479,7 @@ namespace MeterProgram
 
         void trackBar_refreshSpeed_Scroll(object sender, EventArgs e)
         {
-            int serial_refreshValue = trackBar_refreshSpeed.Value;
-            toolTips.SetToolTip(trackBar_refreshSpeed, serial_refreshValue.ToString());
+            toolTips.SetToolTip(trackBar_refreshSpeed, trackBar_refreshSpeed.Value.ToString());
             timer_readSerial.Interval = trackBar_refreshSpeed.Value;
         }
 
@@ -550,7 +537,6 @@ namespace MeterProgram
 
         void button_checkPort_Click(object sender, EventArgs e)
         {
-            Exception ex = null;
             SerialPort check_port = null;
             try
             {
@@ -575,8 +561,7 @@ namespace MeterProgram
             }
             catch (Exception caught)
             {
-                ex = caught;
-                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(caught.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
 
@@ -621,8 +606,7 @@ namespace MeterProgram
             int j = 0;
             DialogResult result;
             int previousPoints = previousDataPoints;
-            int trackbar_data_point_value = trackBar_dataPoints.Value;
-            toolTips.SetToolTip(trackBar_dataPoints, trackbar_data_point_value.ToString());
+            toolTips.SetToolTip(trackBar_dataPoints, trackBar_dataPoints.Value.ToString());
             int count_changed = 0;
             for (int i = 0; i < dataGridView_liveReading.ColumnCount; i = i + 1)
             {
@@ -692,9 +676,7 @@ namespace MeterProgram
         void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             int j;
-            int tabselected = System.Convert.ToInt32(tabControl.SelectedIndex);
-            Exception ex = null;
-            switch (tabselected)
+            switch (tabControl.SelectedIndex)
             {
                 case 1:
                     {
@@ -732,8 +714,7 @@ namespace MeterProgram
                         }
                         catch (Exception caught)
                         {
-                            ex = caught;
-                            MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                            MessageBox.Show(caught.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         }
                         break;
                     }
@@ -776,8 +757,7 @@ namespace MeterProgram
         
         void button_portOpen_Click(object sender, EventArgs e)
         {
-            bool port_state = serialPort.IsOpen;
-            MessageBox.Show(port_state.ToString());
+            MessageBox.Show(serialPort.IsOpen.ToString());
         }
 
         void button_saveCoeffs_Click(object sender, EventArgs e)
@@ -785,7 +765,6 @@ namespace MeterProgram
             int b;
             System.IO.StreamWriter sw = null;
             System.IO.Stream s = null;
-            sw = null;
             if (String.IsNullOrEmpty(comboBox_coeffForceUnits.Text))
             {
                 MessageBox.Show("Force units not specified for coefficients.");

@@ -246,9 +246,7 @@ namespace MeterProgram
 
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataObject dataObj = null;
-            dataObj = dataGridView_liveReading.GetClipboardContent();
-            Clipboard.SetDataObject(dataObj, true);
+            Clipboard.SetDataObject(dataGridView_liveReading.GetClipboardContent(), true);
         }
 
         #endregion
@@ -262,9 +260,7 @@ namespace MeterProgram
 
         private void copyCompression_Click(object sender, EventArgs e)
         {
-            DataObject dataObj = null;
-            dataObj = dataGridView_CompressionReport.GetClipboardContent();
-            Clipboard.SetDataObject(dataObj, true);
+            Clipboard.SetDataObject(dataGridView_CompressionReport.GetClipboardContent(), true);
         }
 
         #endregion
@@ -278,9 +274,7 @@ namespace MeterProgram
 
         private void copyTension_Click(object sender, EventArgs e)
         {
-            DataObject dataObj = null;
-            dataObj = dataGridView_TensionReport.GetClipboardContent();
-            Clipboard.SetDataObject(dataObj, true);
+            Clipboard.SetDataObject(dataGridView_TensionReport.GetClipboardContent(), true);
         }
 
         #endregion
@@ -454,14 +448,12 @@ namespace MeterProgram
             
             if (portNames.Length == 2)
             {
-                Point pLoc = new System.Drawing.Point(337, 582);
-                label_testString.Location = pLoc;    
+                label_testString.Location = new System.Drawing.Point(337, 582);
             }
             
             if (portNames.Length == 3)
             {
-                Point pLoc = new System.Drawing.Point(307, 582);
-                label_testString.Location = pLoc;    
+                label_testString.Location = new System.Drawing.Point(307, 582);
             }
             
             switch(((int)(e.ProgressPercentage / 5.882352941176471182)))
@@ -615,8 +607,7 @@ namespace MeterProgram
 
                 //CASE 17 - DONE
                 case 17:
-                    Point pLoc = new Point(367, 582);
-                    label_testString.Location = pLoc;
+                    label_testString.Location = new Point(367, 582);
                     label_testString.Text = "Done Discovery.";
                     break;
 

@@ -36,7 +36,6 @@ namespace MeterProgram
             }
 
             Array.Resize(ref device_list, 0);
-            percent_done = 0;
             for (i = 0; i < comPorts.Length; i++)
             {
                 // dmp check
@@ -243,7 +242,6 @@ namespace MeterProgram
 
             String return_string;
             int left_zero = 0, right_zero = 0;
-            String stripped_hello = null;
 
             serialPort.PortName = comPort;
             serialPort.BaudRate = baudrate;
@@ -259,10 +257,9 @@ namespace MeterProgram
                 left_zero = data_extracted.IndexOf('#') + 1;
                 right_zero = data_extracted.LastIndexOf('#');
 
-                stripped_hello = data_extracted.Substring(left_zero + 1, ((right_zero - left_zero) - (1 + 7)));
+                return_string = data_extracted.Substring(left_zero + 1, ((right_zero - left_zero) - (1 + 7)));
 
                 serialPort.Close();
-                return_string = stripped_hello;
             }
             catch (Exception)
             {
@@ -278,7 +275,6 @@ namespace MeterProgram
         private String Try_Hello_DSC(String serialHigh,String serialLow, String comPort, int baudrate)
         {
             char[] charDataReceived=null;
-            String stringDataReceived;
             String returnString = null;
             String HighSerialNum = null, LowSerialNum = null;
 
@@ -306,8 +302,7 @@ namespace MeterProgram
                 int intLowSerial = Convert.ToInt32(LowSerialNum);
 
                 serialPort.Close();
-                stringDataReceived = Convert.ToString((intHighSerial * 65536) + intLowSerial);
-                returnString = stringDataReceived;
+                returnString = Convert.ToString((intHighSerial * 65536) + intLowSerial);
             }
             catch (Exception)
             {
@@ -505,8 +500,7 @@ namespace MeterProgram
                         port.Write("CE\r");
                         System.Threading.Thread.Sleep(50);
                             
-                        String checkString = port.ReadTo("\r"); ;
-                        passCode = checkString.Substring(2);
+                        passCode = port.ReadTo("\r").Substring(2);
 
                         System.Threading.Thread.Sleep(50);
                         port.Write("CE" + passCode + "\r");
@@ -736,8 +730,6 @@ namespace MeterProgram
 
         private int Reset_Sequence(SerialPort port, BackgroundWorker worker, DoWorkEventArgs e)
         {
-            int return_value;
-
             port.Open();
             try
             {
@@ -764,8 +756,7 @@ namespace MeterProgram
             {
                 port.Close();
             }
-            return_value = 1;
-            return return_value;
+            return 1;
         }
 
         private void backgroundWorker_resetMeter_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
