@@ -93,7 +93,7 @@ namespace MeterProgram
                             {
                                 for (int i = 0; i < dataGridView_CompressionReport.Rows.Count; i++)
                                 {
-                                    DataGridViewCell cell = (DataGridViewCell)dataGridView_CompressionReport[0, i];
+                                    DataGridViewCell cell = dataGridView_CompressionReport[0, i];
                                     if (checkBox_incForceUnits.Checked == true || (checkBox_incForceUnits.Checked == false && !cell.OwningColumn.HeaderText.StartsWith("Run")))
                                     {
                                         excelWorksheet.Cells[i + 2, 1] = cell.Value;
@@ -115,7 +115,7 @@ namespace MeterProgram
                                 {
                                     for (int j = 0; j < dataGridView_liveReading.ColumnCount - 1; j++)
                                     {
-                                        DataGridViewCell cell = (DataGridViewCell)dataGridView_CompressionReport[(j * 2) + 1, i];
+                                        DataGridViewCell cell = dataGridView_CompressionReport[(j * 2) + 1, i];
                                         if (checkBox_incForceUnits.Checked == true || (checkBox_incForceUnits.Checked == false && !cell.OwningColumn.HeaderText.StartsWith("Run")))
                                         {
                                             excelWorksheet.Cells[i + 2, j + 2] = cell.Value;
@@ -285,7 +285,7 @@ namespace MeterProgram
                             {
                                 for (int i = 0; i < dataGridView_CompressionReport.Rows.Count; i++)
                                 {
-                                    DataGridViewCell cell = (DataGridViewCell)dataGridView_CompressionReport[0, i];
+                                    DataGridViewCell cell = dataGridView_CompressionReport[0, i];
                                     if (checkBox_incForceUnits.Checked == true || (checkBox_incForceUnits.Checked == false && !cell.OwningColumn.HeaderText.StartsWith("Run")))
                                     {
                                         excelWorksheet.Cells[i + 2, 1] = cell.Value;
@@ -307,7 +307,7 @@ namespace MeterProgram
                                 {
                                     for (int j = 0; j < dataGridView_liveReading.ColumnCount - 1; j++)
                                     {
-                                        DataGridViewCell cell = (DataGridViewCell)dataGridView_CompressionReport[(j * 2) + 1, i];
+                                        DataGridViewCell cell = dataGridView_CompressionReport[(j * 2) + 1, i];
                                         if (checkBox_incForceUnits.Checked == true || (checkBox_incForceUnits.Checked == false && !cell.OwningColumn.HeaderText.StartsWith("Run")))
                                         {
                                             excelWorksheet.Cells[i + 2, j + 2] = cell.Value;

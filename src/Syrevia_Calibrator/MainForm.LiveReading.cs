@@ -200,11 +200,11 @@ namespace MeterProgram
                         textBox_meterReadingEngingeeringUnits.Text = textbox_rawOutput.Text;
                         return;
                     }
-                    if (Convert.ToInt32(1000 / trackBar_refreshSpeed.Value) > average_list.Count)
+                    if (1000 / trackBar_refreshSpeed.Value > average_list.Count)
                     {
                         average_list.Enqueue(serialRead);
                     }
-                    else if (Convert.ToInt32(1000 / trackBar_refreshSpeed.Value) < average_list.Count)
+                    else if (1000 / trackBar_refreshSpeed.Value < average_list.Count)
                     {
                         average_list.Dequeue();
                     }
@@ -495,8 +495,8 @@ namespace MeterProgram
 
             try
             {
-                int selected_run = System.Convert.ToInt32(dataGridView_liveReading.SelectedCells[0].ColumnIndex);
-                int selected_data_point = System.Convert.ToInt32(dataGridView_liveReading.SelectedCells[0].RowIndex);
+                int selected_run = dataGridView_liveReading.SelectedCells[0].ColumnIndex;
+                int selected_data_point = dataGridView_liveReading.SelectedCells[0].RowIndex;
                 if (comboBox_captureUnits.SelectedIndex == 0)
                 {
                  
